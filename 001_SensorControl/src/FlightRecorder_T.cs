@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using System;
+namespace SensorControl
+{
+    public interface ConfigElement
+    {
+        /// <summary>
+        /// takeFromQueue and putOnList must read and write the same getByteCount bytes in the same
+        /// order.
+        /// </summary>
+        void takeFromQueue(Queue<byte> data);
+        void putOnList(List<byte> data);
+        int getByteCount();
+        int setToRandom(Random rnd);
+        int getHash();
+    }
+    public interface ConfigForm
+    {
+        SensorConfig getConfig();
+    }
+    public interface SelftestResult
+    {
+        string resultString(int resultCode);
+        int selftestCommand();
+        int selftestDuration();
+    }
+    public interface Sensor
+    {
+        string getName();
+        byte getVersion(); // version of MCP implemented as BCD
+        byte getSendCommand();
+        byte getReceiveCommand();
+        byte calcCRC(byte[] data);
+        SensorConfig getConfig();
+        System.Windows.Forms.Form getForm();
+        /// <summary>
+        /// When false, selftestResults may throw, so callers must check this first.
+        /// </summary>
+        bool hasSelftext();
+        SelftestResult selftestResults();
+        /// <summary>
+        /// When false, bootloaderInfos may throw.
+        /// </summary>
+        bool hasBootloader();
+        BLInfo bootloaderInfos();
+    }
+}

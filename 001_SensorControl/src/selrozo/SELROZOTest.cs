@@ -1,0 +1,7 @@
+namespace SensorControl.selrozo
+{
+    public class SELROZOTest
+    {
+        int preDelay;
+    }
+}

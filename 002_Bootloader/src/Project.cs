@@ -1,0 +1,37 @@
+using System;
+
+namespace Bootloader
+{
+    /// <summary>
+    /// Plain holder with public fields; the constructor's sourceDir argument is stored in
+    /// sourceFile.
+    /// </summary>
+    class Project
+    {
+        public string name;
+        public string sourceFile;
+        public string targetDir;
+        public string targetName;
+        public string targetExt;
+        public string versionFile;
+        public UInt16 id;
+        public Boolean crypted;
+        public string keyfile;
+
+        public Project(string name, string sourceDir, string targetDir, 
+            string targetName, string targetExt, 
+            string versionFile, UInt16 id, Boolean crypt, string keyfile)
+        {
+            this.name = name;            
+            this.sourceFile = sourceDir;
+            this.targetDir = targetDir;
+            this.targetName = targetName;
+            this.targetExt = targetExt;
+            this.versionFile = versionFile;
+            this.id = id;
+            this.crypted = crypt;
+            this.keyfile = keyfile;
+        }
+
+    }
+}
