@@ -1,0 +1,15 @@
+using System;
+
+namespace Bootloader
+{
+    /// <summary>
+    /// Carries only a message string to the base Exception.
+    /// </summary>
+    class BootloaderException : Exception
+    {
+        public BootloaderException(string p)
+            : base(p)
+        {
+        }
+    }
+}
