@@ -155,6 +155,8 @@ namespace SensorControl
             finder.addConfig(new Altimeter4());
             finder.addConfig(new CurrentSensor());
             finder.addConfig(new GPSSensor());
+            finder.addConfig(new MF());
+            finder.addConfig(new OSD());
 
             fillComPortList();
             loadSettings();

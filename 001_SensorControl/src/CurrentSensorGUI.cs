@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Bootloader.Supporting;
 
 namespace SensorControl
 {
@@ -48,7 +47,7 @@ namespace SensorControl
             grpAccuManagement.Enabled = chkAccuManagementEnabled.Checked;
         }
 
-        public Bootloader.Supporting.ROMCode readRomCode()
+        public ROMCode readRomCode()
         {
             byte[] data;
             ROMCode readCode, emptyCode;

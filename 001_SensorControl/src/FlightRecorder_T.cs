@@ -2,27 +2,9 @@ using System.Collections.Generic;
 using System;
 namespace SensorControl
 {
-    public interface ConfigElement
-    {
-        /// <summary>
-        /// takeFromQueue and putOnList must read and write the same getByteCount bytes in the same
-        /// order.
-        /// </summary>
-        void takeFromQueue(Queue<byte> data);
-        void putOnList(List<byte> data);
-        int getByteCount();
-        int setToRandom(Random rnd);
-        int getHash();
-    }
     public interface ConfigForm
     {
         SensorConfig getConfig();
-    }
-    public interface SelftestResult
-    {
-        string resultString(int resultCode);
-        int selftestCommand();
-        int selftestDuration();
     }
     public interface Sensor
     {

@@ -17,8 +17,7 @@ namespace SensorControl {
     using System.Drawing;
     using SensorControl.Common;
     using SensorControl.Communication;
-    using SensorControl.Common.Config;
-    using Communication.Msg;
+    using static SensorControl.Common.Config;
     using Sunny.UI;
     using System.Text.RegularExpressions;
     using Communication;

@@ -9,7 +9,6 @@
  * and a write from running together, and _isFromTpAngle records whether leaving a tab must stop
  * angle reading.
  */
-using LibUsbDotNet.Main;
 using Sunny.UI;
 using SensorControl.Communication;
 using SensorControl.Common;
@@ -515,17 +514,17 @@ namespace SensorControl
 
             // Tags hold KTH71_RegIdEnum ids as int, the same form as the keys of _dataRegDic.
             // tbZero and switchANLCEn get no Tag here.
-            tbGainTrim.Tag = (int)Board.KTH71_RegIdEnum.TRIM_L;
-            ckbXTrim.Tag = (int)Board.KTH71_RegIdEnum.DATA_OFF_SET_X;
-            ckbYTrim.Tag = (int)Board.KTH71_RegIdEnum.DATA_OFF_SET_Y;
+            tbGainTrim.Tag = (int)Board.KTH71_RegIdEnum.GAIN_TRIM;
+            ckbXTrim.Tag = (int)Board.KTH71_RegIdEnum.XTRIM;
+            ckbYTrim.Tag = (int)Board.KTH71_RegIdEnum.YTRIM;
 
             // _dataRegDic is rebuilt on each call and maps each register id to the control that
             // shows it. Add throws if an id appears twice.
             _dataRegDic = new Dictionary<int, Control>();
-            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.DATA_OFF_SET_L, tbZero);
-            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.TRIM_L, tbGainTrim);
-            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.DATA_OFF_SET_X, ckbXTrim);
-            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.DATA_OFF_SET_Y, ckbYTrim);
+            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.Z, tbZero);
+            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.GAIN_TRIM, tbGainTrim);
+            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.XTRIM, ckbXTrim);
+            _dataRegDic.Add((int)Board.KTH71_RegIdEnum.YTRIM, ckbYTrim);
             _dataRegDic.Add((int)Board.KTH71_RegIdEnum.ANLC_EN, switchANLCEn);
         }
         #endregion 初始化部分

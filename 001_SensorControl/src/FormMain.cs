@@ -14,9 +14,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Text;
 using System.Windows.Forms;
-using LibUsbDotNet;
-using LibUsbDotNet.Info;
-using LibUsbDotNet.Main;
 using LibUsbDotNet.DeviceNotify;
 using USBDevice.HID;
 using System.Text.RegularExpressions;
@@ -29,10 +26,8 @@ using System.Linq;
 using static SensorControl.Communication.Board;
 using System.Windows.Forms.Design;
 using System.Reflection;
-using LibUsbDotNet.WinNative;
 using static SensorControl.Common.Config;
 using System.Net.NetworkInformation;
-using Sunny.UI.Win32;
 
 namespace SensorControl
 {
@@ -43,6 +38,7 @@ namespace SensorControl
         /// Single shared form instance, created lazily by GetInstance.
         /// </summary>
         private static FormMain _instance;
+        private static readonly object synRoot = new object();
         /// <summary>
         /// Double-checked locking. The cheap outer null test skips the lock once the form exists.
         /// The inner test stops two threads that both passed the outer test from each creating a
@@ -449,7 +445,6 @@ namespace SensorControl
         /// </summary>
         public bool IsCommWayUSB { get; private set; }
         public bool IsReadingReg { get; private set; }
-        public bool IsWritingReg { get; set; }
         public ushort Angle { get; private set; }
         #region USB接口初始化
         /// <summary>

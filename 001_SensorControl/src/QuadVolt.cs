@@ -1,5 +1,4 @@
 using Bootloader;
-using DSCP;
 using System;
 using System.Windows.Forms;
 

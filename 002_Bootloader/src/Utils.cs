@@ -4,7 +4,7 @@ using System.Linq;
 
 namespace Bootloader
 {
-    class Utils
+    public class Utils
     {
         public static UInt16 bytesToID(byte lo, byte hi)
         {

@@ -23,7 +23,7 @@ namespace SensorControl.Communication
         /// <summary>
         /// 数据帧头
         /// </summary>
-        private enum DataFrameHead : byte
+        internal enum DataFrameHead : byte
         {
             /// <summary>
             /// 参数设置
@@ -1633,7 +1633,7 @@ namespace SensorControl.Communication
         /// <param name="funcCase"></param>
         /// <param name="dataLen">若为0则取数据位的数据长度作为数据长度，不为0则使用该dataLen作为响应帧长度</param>
         /// <returns></returns>
-        private static bool IsCheckResponseOK<TByte>(byte[] response, DataFrameHead frameHead, TByte funcCase, int dataLen = DATA_LENGTH_NON_DATA)
+        internal static bool IsCheckResponseOK<TByte>(byte[] response, DataFrameHead frameHead, TByte funcCase, int dataLen = DATA_LENGTH_NON_DATA)
         {
             // Starts false, and only the full chain of checks below sets it true; any failed step
             // leaves it false.
@@ -1683,7 +1683,7 @@ namespace SensorControl.Communication
         /// <param name="command">需要进行crc16计算的命令</param>
         /// <param name="len">需要进行crc16计算的长度</param>
         /// <returns></returns>
-        private static byte[] GetCommandAfterCRC(byte[] command, int len)
+        internal static byte[] GetCommandAfterCRC(byte[] command, int len)
         {
             // command must already have free slots after len for the checksum; every builder sizes
             // its array as data length plus 5, so len + 2 equals the array length.
