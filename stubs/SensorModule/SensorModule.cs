@@ -11,10 +11,11 @@ static class SensorModule
     const byte ACK = 0x06, NAK = 0x15, SYN = 0x16, SOH = 0x01, STX = 0x02, ETX = 0x03, EOT = 0x04;
     const int PAGESIZE = 16;
 
-    // getDataLen of each sensor type, by version byte; an unknown type has an empty block.
+    // Block length of each sensor type, by version byte: the byte count of its editor's config,
+    // which a real module answers in full. An unknown type has an empty block.
     static readonly Dictionary<byte, int> blockLen = new Dictionary<byte, int> {
-        { 30, 23 }, { 0x20, 23 }, { 0x28, 46 }, { 50, 23 }, { 0x3C, 5 }, { 0x29, 78 }, { 0x21, 16 },
-        { 0x5A, 182 }, { 45, 22 }, { 0xAA, 1 }, { 100, 34 } };
+        { 30, 21 }, { 0x20, 21 }, { 0x28, 46 }, { 50, 28 }, { 0x3C, 5 }, { 0x29, 78 }, { 0x21, 21 },
+        { 0x5A, 182 }, { 45, 20 }, { 0xAA, 34 }, { 100, 34 } };
 
     // Live view (value classes of FrSkySELROZO): 12.6 V at address 0, 3.5 A at 1, 120 m with its
     // alert flag at 2.
