@@ -11,6 +11,6 @@ MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/ptyfix/libptyfix.so" xvfb-run -a mono \
   "$out/SensorControl.Tests.dll" -parallel none | tee /tmp/xunit.log
 rc=${PIPESTATUS[0]}
 set -e
-sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' /tmp/xunit.log | tail -1 |
-  while read -r t e f; do echo "$((t - f - e)) passed, $((f + e)) failed"; done
+sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\), Skipped: \([0-9]*\).*/\1 \2 \3 \4/p' /tmp/xunit.log |
+  tail -1 | while read -r t e f s; do echo "$((t - f - s)) passed, $((f + e)) failed"; done
 exit $rc
