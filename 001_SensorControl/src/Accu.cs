@@ -19,9 +19,8 @@ namespace SensorControl
         public Accu(Queue<byte> data)
         {
             id = new ROMCode(data);
-            // Convert.ToUInt16 throws on a negative short, so a raw value above 32767 fails here.
-            cap = Convert.ToUInt16(Utils.bytesToInt(data));
-            minCap = Convert.ToUInt16(Utils.bytesToInt(data));
+            cap = (ushort)Utils.bytesToInt(data);
+            minCap = (ushort)Utils.bytesToInt(data);
             minVolt = Utils.bytesToInt(data);
             maxVolt = Utils.bytesToInt(data);
         }

@@ -802,9 +802,9 @@ namespace SensorControl
                 byte[] fileData = new byte[] { };
                 int fileLen;
                 string fileName = "";
-                // The file name must follow a backslash, start with EncCaliTP_KTH71_ and end in
-                // bin; other names are rejected below.
-                string pattern = @"(?<=[\\])(EncCaliTP_KTH71_)[a-zA-Z0-9_.-]+(.bin)$";
+                // The file name must follow a path separator (\, or / under Mono), start with
+                // EncCaliTP_KTH71_ and end in bin; other names are rejected below.
+                string pattern = @"(?<=[\\/])(EncCaliTP_KTH71_)[a-zA-Z0-9_.-]+(.bin)$";
                 OpenFileDialog binFile = new OpenFileDialog();
                 binFile.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
                 binFile.Filter = "bin File(*.bin)|*.bin";

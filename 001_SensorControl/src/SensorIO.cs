@@ -186,11 +186,14 @@ namespace SensorControl
             long until = Math.Max(ms, LATENCY);
             try
             {
-                while (got.Count < count && sw.ElapsedMilliseconds < until)
+                while (got.Count < count)
                 {
                     int n = Math.Min(sp.BytesToRead, count - got.Count);
                     if (n == 0)
                     {
+                        // Time is checked only on an empty buffer: bytes that came while this
+                        // thread was held up still count.
+                        if (sw.ElapsedMilliseconds >= until) break;
                         Thread.Sleep(1);
                         continue;
                     }

@@ -2,6 +2,7 @@
 // the device end of a pseudo-terminal pair made by socat and answers SensorIO's protocol (see
 // SensorIO.cs) and UpdateEngine's bootloader dialogue as a module of the type its version byte names.
 // Usage: mono SensorModule.exe <device pty> <version byte> [self-test result code]
+// Version 0xFF is a blank module: only its bootloader, which reports no firmware.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -31,6 +32,7 @@ static class SensorModule
     static void Main(string[] args)
     {
         version = (byte)number(args[1]);
+        bootloader = version == 0xFF;
         selftest = args.Length > 2 ? number(args[2]) : 0;
         int len;
         blockLen.TryGetValue(version, out len);
@@ -76,7 +78,7 @@ static class SensorModule
                 answer(rom);
                 break;
             case 'I':
-                answer(new byte[] { version, 0, 1, 0, 0 });
+                answer(identity());
                 break;
             case 'J':
                 bootloader = true;
@@ -93,7 +95,7 @@ static class SensorModule
         switch (c)
         {
             case 'I':
-                answer(new byte[] { version, 0, 1, 0, 0 });
+                answer(identity());
                 break;
             case 0xE6:
                 answer(read(1)[0] == 0x06 ? ACK : NAK);
@@ -122,6 +124,11 @@ static class SensorModule
                 answer(NAK);
                 break;
         }
+    }
+
+    static byte[] identity()
+    {
+        return version == 0xFF ? new byte[] { 255, 255, 255, 255, 255 } : new byte[] { version, 0, 1, 0, 0 };
     }
 
     static byte[] block()

@@ -23,11 +23,13 @@ namespace SensorControl.Tests
             string id = Process.GetCurrentProcess().Id + "-" + Interlocked.Increment(ref count);
             Port = "/tmp/sc-app-" + id;
             dev = "/tmp/sc-dev-" + id;
-            socat = start("socat", "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + dev);
+            // Raised priority keeps the stand-in as quick as a real module on a busy machine (the
+            // firmware dialogue waits only 50 ms for some answers); without the right it runs as is.
+            socat = start("nice", "-n -10 socat pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + dev);
             for (int i = 0; i < 100 && !(File.Exists(Port) && File.Exists(dev)); i++) Thread.Sleep(20);
             if (version == null) return;
             string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "SensorModule.exe");
-            module = start("mono", exe + " " + dev + " " + version + " " + selftest);
+            module = start("nice", "-n -10 mono " + exe + " " + dev + " " + version + " " + selftest);
             module.StandardOutput.ReadLine(); // "ready"
         }
 

@@ -104,7 +104,7 @@ namespace SensorControl.osd
             box.SelectedIndex = rnd.Next(0, ROWS);
             row.Value = rnd.Next(0, 15);
             col.Value = rnd.Next(0, 29);
-            int val = rnd.Next(0, 1);
+            int val = rnd.Next(0, 2);
             rightAdjust.Checked = val == 0 ? true : false;
             return getHash();
         }
