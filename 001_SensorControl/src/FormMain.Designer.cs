@@ -141,6 +141,7 @@ namespace SensorControl
             doughnutChartAngle = Put(new UIDoughnutChart(), gbAngleRead, "doughnutChartAngle", 14, 50, 200, 200);
             labelAngleToDegree = Put(new UILabel(), gbAngleRead, "labelAngleToDegree", 64, 135, 100, 30);
             labelAngleToDegree.TextAlign = ContentAlignment.MiddleCenter;
+            labelAngleToDegree.BringToFront(); // over the dial it is centred on, not hidden behind it
             labelTextAngle = Put(new UILabel(), gbAngleRead, "labelTextAngle", 10, 265, 95, 30);
             labelAngle = Put(new UILabel(), gbAngleRead, "labelAngle", 110, 265, 105, 30);
             labelTextAngleSource = Put(new UILabel(), gbAngleRead, "labelTextAngleSource", 10, 300, 95, 30);

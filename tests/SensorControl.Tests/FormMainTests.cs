@@ -25,6 +25,7 @@ namespace SensorControl.Tests
             // Without a message loop here, a WinForms synchronization context would stall xunit.
             WindowsFormsSynchronizationContext.AutoInstall = false;
             Config.UpdateConfig("Language", "zh");
+            _ = BoardStandInProcess.Link; // the window's notifier reads the link path once
             Form = FormMain.GetInstance();
             Form.Show(); // runs FormMain_Load
         }
