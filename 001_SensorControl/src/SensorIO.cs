@@ -67,17 +67,7 @@ namespace SensorControl
 
         public byte[] request(byte[] req, string port, int delayMs)
         {
-            openPort(port);
-            try
-            {
-                byte[] answer = requestKeepAlive(req, 0, req.Length, delayMs);
-                if (answer.Length == 0) throw new SensorIOException("No answer from module");
-                return answer;
-            }
-            finally
-            {
-                closePort();
-            }
+            return exchange(req, port, int.MaxValue, delayMs);
         }
 
         /// <summary>
@@ -127,18 +117,7 @@ namespace SensorControl
 
         public int doSelftest(int command, string port, int durationMs)
         {
-            openPort(port);
-            try
-            {
-                send(new byte[] { (byte)command }, 0, 1);
-                byte[] result = receive(1, durationMs + TIMEOUT);
-                if (result.Length == 0) throw new SensorIOException("No selftest result from module");
-                return result[0];
-            }
-            finally
-            {
-                closePort();
-            }
+            return exchange(new byte[] { (byte)command }, port, 1, durationMs + TIMEOUT, "No selftest result from module")[0];
         }
 
         /// <summary>
@@ -146,13 +125,22 @@ namespace SensorControl
         /// </summary>
         private void command(byte[] frame, string port)
         {
+            if (exchange(frame, port, 1, TIMEOUT)[0] != ACK) throw new SensorIOException("Module refused the command");
+        }
+
+        /// <summary>
+        /// Opens the port, sends the frame, collects up to count bytes of answer and closes it
+        /// again; no answer at all throws noAnswer.
+        /// </summary>
+        private byte[] exchange(byte[] frame, string port, int count, int ms, string noAnswer = "No answer from module")
+        {
             openPort(port);
             try
             {
                 send(frame, 0, frame.Length);
-                byte[] a = receive(1, TIMEOUT);
-                if (a.Length == 0) throw new SensorIOException("No answer from module");
-                if (a[0] != ACK) throw new SensorIOException("Module refused the command");
+                byte[] answer = receive(count, ms);
+                if (answer.Length == 0) throw new SensorIOException(noAnswer);
+                return answer;
             }
             finally
             {

@@ -139,16 +139,10 @@ static class SensorModule
         return d;
     }
 
-    // The module's own CRC-8 (1-Wire, reflected polynomial 0x8C) over the first n bytes.
+    // The CRC-8 the product uses (1-Wire, reflected polynomial 0x8C) over the first n bytes.
     static byte crc(byte[] d, int n)
     {
-        byte c = 0;
-        for (int i = 0; i < n; i++)
-        {
-            c ^= d[i];
-            for (int b = 0; b < 8; b++) c = (byte)((c & 1) != 0 ? (c >> 1) ^ 0x8C : c >> 1);
-        }
-        return c;
+        return Bootloader.Utils.calcCRCChecksum(d, 0, n);
     }
 
     static byte[] read(int n)
