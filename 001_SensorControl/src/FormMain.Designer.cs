@@ -59,6 +59,10 @@ namespace SensorControl
 
             tcmMain = Put(new UITabControlMenu(), this, "tcmMain", 0, 0, 949, 796);
             tcmMain.Dock = DockStyle.Fill;
+            // Tabs of a fixed size: the pages get their size (942 x 771) when the handle is created,
+            // before Load, and keep it whatever the language of the tab texts.
+            tcmMain.SizeMode = TabSizeMode.Fixed;
+            tcmMain.ItemSize = new Size(156, 20);
             tpIndex = Page("tpIndex");
             tpReg = Page("tpReg");
             tpData = Page("tpData");

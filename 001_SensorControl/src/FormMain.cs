@@ -345,10 +345,6 @@ namespace SensorControl
             USBHidInit();
             ChangeButtonsEnabled(false);
             KTH71ControlConfig();
-            string pattern = @"^[0-9]+[.][0-9]+";
-            Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            string showVersion = Regex.Match(version.ToString(), pattern).Value;
-            Text += " V" + showVersion;
             // Every "78" in the title text is replaced with "71".
             this.Text = Text.Replace("78", "71");
             _regMapManager.CreateRegMap(panelRegMap);

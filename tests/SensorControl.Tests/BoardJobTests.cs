@@ -37,7 +37,7 @@ namespace SensorControl.Tests
             // The window's device notifier reads the link's variable once, when it is created.
             _ = BoardStandInProcess.Link;
             Form = FormMain.GetInstance();
-            if (!Form.Visible) Form.Show();
+            if (!Form.Visible) Logo.Await(Form.Show);
             // Closes each message box, keeping its text.
             BoxCloser.Tick += (s, e) =>
             {
@@ -306,6 +306,10 @@ namespace SensorControl.Tests
             Assert.Equal(-(50 * map.Height / 100) / 2, map.Location.Y);
             Get<UIScrollBar>("scrollBarRegMap").Value = 0;
             Assert.Equal(0, map.Location.Y);
+            // At the scroll's end the last row, REG_CAL, lies inside the map and in view.
+            Get<UIScrollBar>("scrollBarRegMap").Value = 100;
+            Control last = Map.tbRegValueDic[(int)Board.KTH71_RegIdEnum.REG_CAL];
+            Assert.True(last.Bottom <= map.Height && map.Top + last.Bottom <= Get<Control>("panelRegShow").Height);
         }
 
         [Fact]
@@ -353,9 +357,7 @@ namespace SensorControl.Tests
             bool was = sw.Active;
             foreach (bool en in new[] { !was, was })
             {
-                // Mono's PictureBox refuses to start loading the other logo while one load still runs.
-                Thread.Sleep(300);
-                sw.Active = en;
+                Logo.Await(() => sw.Active = en);
                 Assert.True(Opened);
                 Assert.Equal(en ? "Disconnect" : "断开", Text("btConnect"));
                 Assert.Equal(en ? "Device connected" : "已连接设备", Text("panelUSBConn"));
