@@ -42,8 +42,8 @@ namespace SensorControl
         #region 'events'
 
         /// <summary>
-        /// Not wired in the designer; the Read button uses cmdLoad_Click. Only SensorIOException is
-        /// caught here, so an unknown version from find escapes.
+        /// Not wired in the designer; the Read button uses cmdLoad_Click. An unknown version from
+        /// find ends as the error message too.
         /// </summary>
         private void cmdRead_Click(object sender, EventArgs e)
         {
@@ -73,7 +73,7 @@ namespace SensorControl
                 sensor.getForm().Show();
                 message("OK");
             }
-            catch (SensorIOException ex)
+            catch (Exception ex)
             {
                 error(ex.Message);
             }
@@ -250,8 +250,8 @@ namespace SensorControl
                     relaseCurrentSensor();
                 }
             }
-            sensor = finder.find(version);
-            SensorConfig config = sensor.getConfig();
+            Sensor found = finder.find(version);
+            SensorConfig config = found.getConfig();
             int expectedLen = config.getByteCount() + 1;
             byte[] d;
             // Longer input is accepted and passed through whole; only short input is rejected,
@@ -260,6 +260,8 @@ namespace SensorControl
             {
                 throw new SensorIOException("Answer too short (" + data.Length + "<" + expectedLen + ")");
             }
+            // Taken only now, so a short answer leaves no unfilled sensor for Save to write.
+            sensor = found;
 
             d = new byte[data.Length - 1];
             Array.Copy(data, 1, d, 0, d.Length);
@@ -637,7 +639,7 @@ namespace SensorControl
                 readFromModule();
                 selftest();
             }
-            catch(SensorIOException ex)
+            catch(Exception ex)
             {
                 error(ex.Message);
             }

@@ -201,7 +201,7 @@ namespace SensorControl
                 alc.putOnList( data );
                 byte[] dataArr = data.ToArray();
 
-                System.IO.FileStream fs = new System.IO.FileStream( path, System.IO.FileMode.OpenOrCreate );
+                System.IO.FileStream fs = new System.IO.FileStream( path, System.IO.FileMode.Create );
                 fs.Write( dataArr, 0, dataArr.Length );
                 fs.Close();
             } catch ( Exception ex ) {
@@ -224,11 +224,11 @@ namespace SensorControl
                 // the queue.
                 byte[] dataArr = new byte[(int)fs.Length];
                 fs.Read( dataArr, 0, dataArr.Length );
+                fs.Close();
                 Queue<byte> data = new Queue<byte>( dataArr );
                 alc.takeFromQueue( data );
                 // takeFromQueue already redraws the list, so this refresh repeats that work.
                 alc.refreshList();            
-                fs.Close();
             } catch ( Exception ex ) {
                 MessageBox.Show( ex.Message, "Import Accu List", MessageBoxButtons.OK, MessageBoxIcon.Error );
             }

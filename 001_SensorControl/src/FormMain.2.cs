@@ -24,12 +24,13 @@ namespace SensorControl {
 
     public partial class FormMain : Form {
         /// <summary>
-        /// Sets _responStatus to true first, and a later branch may clear it. Only one branch runs
-        /// per frame, chosen by the first recognizer that matches. Form updates go through Invoke,
-        /// which runs the delegate on the form's thread and waits for it to finish.
+        /// Sets _responStatus to true at the end, once the frame's values are stored, unless a
+        /// branch found the reply failed. Only one branch runs per frame, chosen by the first
+        /// recognizer that matches. Form updates go through Invoke, which runs the delegate on the
+        /// form's thread and waits for it to finish.
         /// </summary>
         private void DataReceived(byte[] receivedBuf) {
-            _responStatus = true;
+            bool responStatus = true;
 
             if (Board.IsReadAngleOK(receivedBuf)) {
                 // Two angle reply layouts are told apart by byte 2. With 3, the value starts at
@@ -51,7 +52,7 @@ namespace SensorControl {
                 var val = receivedBuf[5];
                 bool reserved = (rid & 0x1000) != 0;
                 if (reserved) {
-                    _responStatus = false;
+                    responStatus = false;
                 }
                 else {
                     _regValue = val;
@@ -73,7 +74,7 @@ namespace SensorControl {
                 // XTRIM or YTRIM fields that the zero-setting code reads.
                 int rid = receivedBuf[3];
                 if (rid == 0xff) {
-                    _responStatus = false;
+                    responStatus = false;
                 }
                 else {
                     _spRegValue = TypeChange.BytesToUInt32(receivedBuf, 4, 4);
@@ -130,15 +131,18 @@ namespace SensorControl {
                     }
                 }
                 // TrimWriteValue 1 means an exclusive trim write started by checking X or Y trim
-                // is pending. This acknowledgment unchecks the other box and then clears the flag,
-                // so the checkbox handlers go back to pausing and restoring angle polling.
+                // is pending. This acknowledgment unchecks the other box, on the form's thread, and
+                // then clears the flag, so the checkbox handlers go back to pausing and restoring
+                // angle polling.
                 if (_regMapManager.TrimWriteValue == 1) {
-                    if (rid == (byte)Board.KTH71_RegIdEnum.XTRIM) {
-                        ckbYTrim.Checked = false;
-                    }
-                    else if (rid == (byte)Board.KTH71_RegIdEnum.YTRIM) {
-                        ckbXTrim.Checked = false;
-                    }
+                    this.Invoke(new EventHandler((c, e) => {
+                        if (rid == (byte)Board.KTH71_RegIdEnum.XTRIM) {
+                            ckbYTrim.Checked = false;
+                        }
+                        else if (rid == (byte)Board.KTH71_RegIdEnum.YTRIM) {
+                            ckbXTrim.Checked = false;
+                        }
+                    }));
 
                     _regMapManager.TrimWriteValue = 0;
                 }
@@ -324,7 +328,7 @@ namespace SensorControl {
                 _startAngleDiffCalcuStatus = receivedBuf[3];
             }
             else if (Board.IsWriteRegEnableOK(receivedBuf)) {
-                return;
+                // nothing to decode
             }
             else if (Board.IsReadCollectModeParamsOK(receivedBuf)) {
                 // Reading the collection parameters updates both the edited copy
@@ -431,10 +435,10 @@ namespace SensorControl {
                 }
             }
             else if (Board.IsWriteRegEnableOK(receivedBuf)) {
-                return;
+                // nothing to decode
             }
             else if (Board.IsStartIAPOK(receivedBuf)) {
-                return;
+                // nothing to decode
             }
             else if (IAP.IsStartOK(receivedBuf)) {
                 // Starting a firmware update resets the program address and the data offset, and
@@ -449,7 +453,7 @@ namespace SensorControl {
                 _iapAppLength = TypeChange.BytesToUInt32(receivedBuf, 3, 4);
             }
             else if (IAP.IsEraseFlashOK(receivedBuf)) {
-                return;
+                // nothing to decode
             }
             else if (IAP.IsProgramFlashOK(receivedBuf)) {
                 // Only the acknowledgment for the expected address counts. The address advances by
@@ -476,13 +480,14 @@ namespace SensorControl {
                 }
             }
             else if (IAP.IsJumpAppOK(receivedBuf)) {
-                return;
+                // nothing to decode
             }
             else {
                 // An unrecognized frame marks the exchange as failed, so a wait keyed on
                 // _responStatus does not take it as the expected reply.
-                _responStatus = false;
+                responStatus = false;
             }
+            _responStatus = responStatus;
         }
 
         /// <summary>
@@ -820,6 +825,8 @@ namespace SensorControl {
                 // The doughnut shows the angle slice plus a grey remainder, which together make
                 // 360°.
                 doughnutSerires.AddData("Rest", 360.0 - angleToDegree, Color.FromArgb(173, 178, 181));
+                // The option keeps every series added, so the last one is dropped first.
+                _angleDoughnutOption.Series.Clear();
                 _angleDoughnutOption.AddSeries(doughnutSerires);
                 this.Invoke(new EventHandler((c, e) => {
                     doughnutChartAngle.SetOption(_angleDoughnutOption);
@@ -827,9 +834,11 @@ namespace SensorControl {
             }
             catch (Exception ex) {
                 // Any error stops polling, so the same failure is not reported on every 20 ms
-                // tick.
-                StopReadAngle();
-                MessageBox.Show(ex.Message);
+                // tick; the timer and the message belong to the form's thread.
+                this.Invoke(new EventHandler((c, e) => {
+                    StopReadAngle();
+                    MessageBox.Show(ex.Message);
+                }));
             }
         }
 

@@ -201,23 +201,15 @@ namespace SensorControl
                                     }
                                 }
                             }
-                            // A failed text-box write ends the method here after clearing
-                            // IsWritingReg and re-enabling controls. The checkbox pass and the
-                            // collect-mode send at the end do not run.
-                            if (!isSuccess)
-                            {
-                                MessageBox.Show(CrmMain.GetString("WriteAllRegFail") + "\r\n" + _writeFailMessage);
-                                IsWritingReg = false;
-                                ChangeControlsEnabled(true);
-                                return;
-                            }
                             foreach (int regId in _regMapManager.ckbRegValueDic.Keys)
                             {
                                 // Each checkbox register carries a single bit: checked writes 1
-                                // and unchecked writes 0. Only checkboxes with a Tag are written.
+                                // and unchecked writes 0. Only checkboxes with a Tag are written,
+                                // and none after a failed text-box write, whose failure is shown
+                                // below before the collect mode is sent back.
                                 uint data = (uint)(_regMapManager.ckbRegValueDic[regId].Checked ? 1 : 0);
                                 object tag = _regMapManager.ckbRegValueDic[regId].Tag;
-                                if (tag != null)
+                                if (isSuccess && tag != null)
                                 {
                                     isSuccess = CallFuncUntilConditionTrue(() => 
                                     SendCommand(Board.GetWriteSpecificRegCommand((Board.KTH71_RegIdEnum)(byte)regId, data)),

@@ -133,7 +133,7 @@ namespace SensorControl
                                         pbIAP.Value++;
 
                                         flag = CallFuncUntilConditionTrue(() => { SendCommand(IAP.GetJumpAppCommand()); }, () => _responStatus, 100, 5);
-                                        pbIAP.Value++;
+                                        if (flag) pbIAP.Value++;
                                         // Cleared only after programming succeeded, so a later
                                         // update starts again with the start-IAP command.
                                         _isIntoIAP = false;
@@ -288,7 +288,7 @@ namespace SensorControl
                 bool flag = CallFuncUntilConditionTrue(() => { SendCommand(Board.GetReadSpecificRegCommand(KTH71_RegIdEnum.XTRIM)); }, () => _responStatus, 100, 5);
                 // XTRIM and YTRIM are read first so that the trim branch below writes only the
                 // register whose current value differs from the one required.
-                flag = CallFuncUntilConditionTrue(() => { SendCommand(Board.GetReadSpecificRegCommand(KTH71_RegIdEnum.YTRIM)); }, () => _responStatus, 100, 5);
+                flag = flag && CallFuncUntilConditionTrue(() => { SendCommand(Board.GetReadSpecificRegCommand(KTH71_RegIdEnum.YTRIM)); }, () => _responStatus, 100, 5);
                 
                 if (flag)
                 {
@@ -498,11 +498,13 @@ namespace SensorControl
                         }
                         else
                         {
+                            ChangeGainTrimControlsEnabled(true);
                             MessageBox.Show(Config.CrmMain.GetString("StartTestRPMFail"));
                         }
                     }
                     else
                     {
+                        ChangeGainTrimControlsEnabled(true);
                         MessageBox.Show(Config.CrmMain.GetString("SetTestRPMParamFail"));
                     }
                 }
@@ -624,8 +626,10 @@ namespace SensorControl
                 if (!flag)
                 {
                     // Flips the switch back to its previous position so it shows the value still
-                    // held on the board.
+                    // held on the board; detached meanwhile, so the flip writes nothing.
+                    switchANLCEn.ValueChanged -= switchANLCEn_ValueChanged;
                     switchANLCEn.Active = !value;
+                    switchANLCEn.ValueChanged += switchANLCEn_ValueChanged;
                     MessageBox.Show("设置校准开关失败");
                 }
                 IsWritingReg = false;

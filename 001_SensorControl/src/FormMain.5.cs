@@ -89,16 +89,15 @@ namespace SensorControl
                         case CollectStep.WAIT_READ_COMPLETE:
                             // Completion depends on _readBufferFlag, which
                             // CollectStep_StartReadPosBuffer sets to 1 and which the wait
-                            // condition treats as done when it reaches 2; the action only watches
-                            // for 3.
+                            // condition treats as done when it reaches 2, or failed at once at 3.
                             checkResult = CallFuncUntilConditionTrue(() => 
                             {
                                 if (_readBufferFlag == 3)
                                 {
                                     _collectStep = CollectStep.COLLECT_ERROR;
                                 } 
-                            }, () => _responStatus && _readBufferFlag == 2, 200, 60);
-                            if (checkResult)
+                            }, () => _readBufferFlag == 3 || _responStatus && _readBufferFlag == 2, 200, 60);
+                            if (checkResult && _readBufferFlag == 2)
                             {
                                 // Drawing the results happens only after the buffer read reached
                                 // flag 2.
@@ -415,18 +414,17 @@ namespace SensorControl
         private void pictureBoxLogo_MouseUp(object sender, MouseEventArgs e)
         {
             _mouseUpTime = DateTime.Now;
-            // Shows the IAP button when the Seconds part of the time between press and release on
-            // the logo is at least 10.
-            if ((_mouseUpTime - _mouseDownTime).Seconds >= 10) btIntoIAP.Visible = true;
+            // Shows the IAP button when the logo was held for at least 10 seconds.
+            if ((_mouseUpTime - _mouseDownTime).TotalSeconds >= 10) btIntoIAP.Visible = true;
         }
 
         private void btIntoIAP_Click(object sender, EventArgs e)
         {
             if (IsCommWayUSB)
             {
-                // Keeps retrying to open the chosen link every 100 ms and does not leave the loop
-                // until it opens.
-                while (!_hid.Opened)
+                // Retries opening the chosen link every 100 ms, for up to 2 s; a link that does
+                // not open leaves the IAP start below to fail at once.
+                for (int i = 0; i < 20 && !_hid.Opened; i++)
                 {
                     OpenUSBAndConnect();
                     Board.Delay(100);

@@ -90,11 +90,11 @@ namespace Bootloader
         {
             try
             {
+                // fwdev is cleared first so that if the request or parsing throws, it stays null
+                // and showModuleInfos shows empty fields instead of the old device.
+                fwdev = null;
                 // The identity request is the single byte 'I' with a 200 ms delay.
                 byte[] answer = io.request(new byte[] { (byte)'I' }, 200);
-                // fwdev is cleared first so that if parsing throws, it stays null and
-                // showModuleInfos shows empty fields instead of the old device.
-                fwdev = null;
                 fwdev = new FWDevice(answer);
                 if (devs.ContainsKey(fwdev.getID()))
                 {
@@ -141,6 +141,7 @@ namespace Bootloader
             OpenFileDialog ofd = new OpenFileDialog();          
             ofd.Filter = ofdFilter;
             DialogResult dr = ofd.ShowDialog(this);
+            ofd.Dispose();
             // Any result other than Cancel goes on to load the file.
             if (dr == DialogResult.Cancel) return;
             string fn = ofd.FileName;
@@ -154,9 +155,10 @@ namespace Bootloader
             catch (BootloaderException be)
             {
                 MessageBox.Show(be.Message);
-                // A file that fails to load leaves fwfile null, which keeps the Update button
-                // disabled.
+                // A file that fails to load leaves fwfile null, which disables the Update button.
                 fwfile = null;
+                showFileInfos();
+                showUpdateInfos();
             }
         }
 

@@ -57,15 +57,15 @@ namespace Bootloader
         }
 
         /// <summary>
-        /// Debug helper only. Null input throws in the foreach, but the caller catches it as a
-        /// failed update.
+        /// Debug helper only. No reply (null) shows as an empty list, so the caller's retry and
+        /// sync logic still runs.
         /// </summary>
         private string bytesToHex(byte[] ba) {
           
             
             string hex = "[";
 
-            foreach (byte b in ba)
+            foreach (byte b in ba ?? new byte[0])
             {
                 hex = hex + Convert.ToString(b, 16).ToUpper()+",";
             }
@@ -85,7 +85,7 @@ namespace Bootloader
 
             byte[] resp = io.request(req, delay);
 
-            Console.WriteLine("\t <-- Answer: " + String.Join(",", resp));            
+            Console.WriteLine("\t <-- Answer: " + String.Join(",", resp ?? new byte[0]));            
 
             return (resp!=null && resp.Length > 0 && resp[0] == ok);
         }
@@ -290,6 +290,8 @@ namespace Bootloader
                     int b = Math.Min(bl.pagesize(), size - bytesSent);
 
                     Array.Copy(fw, bytesSent, data, 0, b);
+                    // A short last page is padded with zeros, not the previous page's bytes.
+                    Array.Clear(data, b, datasize - b);
                     // Checksum over the full page size, e.g. pagesize 128 covers data[0..127] and
                     // goes into data[128].
                     byte checksum = Utils.calcCRCChecksum(data, 0, bl.pagesize());

@@ -8,7 +8,7 @@
 // Usage: mono BoardStandIn.exe <device pty> [chip=7101] [fault]
 //   fault: silent (never answers), badcrc (every answer has a wrong CRC), badlength (the app
 //   length is echoed wrong), nochunkack (program-flash frames get no answer), nocomplete (a
-//   collection never completes).
+//   collection never completes), refuse (register writes and gain-trim parameters are refused).
 using System;
 using System.IO;
 using System.Linq;
@@ -76,7 +76,7 @@ static class BoardStandIn
             case 0xF10A:
                 if (d[0] < spReg.Length) spReg[d[0]] = (uint)(d[1] << 24 | d[2] << 16 | d[3] << 8 | d[4]);
                 if (d[0] == 12) { reg[9] = d[4]; reg[10] = d[3]; }
-                Send(head, code, F(d[0], 1), F(d[0] < spReg.Length ? 1 : 0, 1));
+                Send(head, code, F(d[0], 1), F(d[0] < spReg.Length && fault != "refuse" ? 1 : 0, 1));
                 break;
             case 0xF102: Send(head, code, F(addr, 2), F(reg[addr], 1)); break;
             case 0xF103:
@@ -91,7 +91,7 @@ static class BoardStandIn
                 break;
             case 0xF201: Send(head, code, d); break;                        // SPI transmit (save register config): echo
             case 0xF204: Send(head, code); break;                           // write enable
-            case 0x6304: progress = 0; Send(head, code, F(2, 1)); break;    // gain-trim parameters accepted
+            case 0x6304: progress = 0; Send(head, code, F(fault == "refuse" ? 0 : 2, 1)); break; // gain-trim parameters accepted
             case 0x6503: Send(head, code, F(d[0], 1)); break;               // angle-diff calculation started / stopped
             case 0x6411: progress = (byte)Math.Min(100, progress + 50); Send(head, code, F(progress, 1)); break;
             case 0x6412: Send(head, code, F(131, 1), F(125, 4), F(-30, 4)); break; // best gain, max/min diff in 0.1°

@@ -65,9 +65,9 @@ namespace Sunny.UI
     public class UIDoughnutOption
     {
         public UITitle Title;
-        public UIDoughnutSeries Series { get; private set; }
+        public List<UIDoughnutSeries> Series { get; } = new List<UIDoughnutSeries>();
 
-        public void AddSeries(UIDoughnutSeries series) { Series = series; }
+        public void AddSeries(UIDoughnutSeries series) { Series.Add(series); }
     }
 
     /// <summary>Draws each series of the option as a polyline inside the axes' ranges.</summary>
@@ -120,11 +120,11 @@ namespace Sunny.UI
         }
     }
 
-    /// <summary>Draws the option's series as a ring of slices, each in its own colour.</summary>
+    /// <summary>Draws each of the option's series as a ring of slices, each in its own colour, one over the other.</summary>
     public class UIDoughnutChart : Control
     {
         private static readonly Color[] Palette = { Color.FromArgb(80, 160, 255), Color.FromArgb(238, 113, 86), Color.FromArgb(110, 190, 40) };
-        private UIDoughnutSeries _series;
+        private List<UIDoughnutSeries> _series = new List<UIDoughnutSeries>();
 
         public UIDoughnutChart() { DoubleBuffered = true; SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
         public Color FillColor { get => BackColor; set => BackColor = value; }
@@ -134,16 +134,13 @@ namespace Sunny.UI
 
         public void SetOption(UIDoughnutOption option)
         {
-            _series = option.Series;
+            _series = option.Series.ToList();
             Invalidate();
         }
 
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
-            if (_series == null) return;
-            double total = _series.Data.Sum(d => Math.Max(0, d.Value));
-            if (total <= 0) return;
             int size = Math.Min(Width, Height) - 10;
             var outer = new Rectangle((Width - size) / 2, (Height - size) / 2, size, size);
             var inner = Rectangle.Inflate(outer, -size / 5, -size / 5);
@@ -152,13 +149,18 @@ namespace Sunny.UI
                 hole.AddEllipse(inner);
                 e.Graphics.SetClip(hole, System.Drawing.Drawing2D.CombineMode.Exclude);
             }
-            float start = -90;
-            for (int i = 0; i < _series.Data.Count; i++)
+            foreach (var series in _series)
             {
-                float sweep = (float)(Math.Max(0, _series.Data[i].Value) * 360 / total);
-                using (var b = new SolidBrush(_series.Data[i].Color ?? Palette[i % Palette.Length]))
-                    e.Graphics.FillPie(b, outer, start, sweep);
-                start += sweep;
+                double total = series.Data.Sum(d => Math.Max(0, d.Value));
+                if (total <= 0) continue;
+                float start = -90;
+                for (int i = 0; i < series.Data.Count; i++)
+                {
+                    float sweep = (float)(Math.Max(0, series.Data[i].Value) * 360 / total);
+                    using (var b = new SolidBrush(series.Data[i].Color ?? Palette[i % Palette.Length]))
+                        e.Graphics.FillPie(b, outer, start, sweep);
+                    start += sweep;
+                }
             }
         }
     }

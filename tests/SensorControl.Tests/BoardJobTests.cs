@@ -190,7 +190,7 @@ namespace SensorControl.Tests
                 double degrees = Math.Round(angle * 360.0 / resolution, 2);
                 Assert.Equal(degrees + "°", Text("labelAngleToDegree"));
                 Assert.Equal(angle, Get<UILineOption>("_angleLineOption").Series["Angle"].YData.Last());
-                Assert.Equal(degrees, Get<UIDoughnutOption>("_angleDoughnutOption").Series.Data[0].Value);
+                Assert.Equal(degrees, Assert.Single(Get<UIDoughnutOption>("_angleDoughnutOption").Series).Data[0].Value);
             }
             source.SelectedIndex = 0;
             Assert.True(Form.Angle < 16384);
@@ -238,8 +238,14 @@ namespace SensorControl.Tests
             y.Checked = true;
             Board.Delay(100);
             Assert.Equal(1u, Read(Board.KTH71_RegIdEnum.YTRIM));
+            // The board's acknowledgment unchecks Y: on the window's thread.
+            var offThread = new List<bool>();
+            EventHandler seen = (s, e) => offThread.Add(Form.InvokeRequired);
+            y.CheckedChanged += seen;
             x.Checked = true;
             Board.Delay(100);
+            y.CheckedChanged -= seen;
+            Assert.Equal(new[] { false }, offThread);
             Assert.False(y.Checked);
             Assert.Equal(1u, Read(Board.KTH71_RegIdEnum.XTRIM));
             Assert.Equal(0u, Read(Board.KTH71_RegIdEnum.YTRIM));
@@ -309,6 +315,19 @@ namespace SensorControl.Tests
             Get<UIScrollBar>("scrollBarRegMap").Value = 100;
             Control last = Map.tbRegValueDic[(int)Board.KTH71_RegIdEnum.REG_CAL];
             Assert.True(last.Bottom <= map.Height && map.Top + last.Bottom <= Get<Control>("panelRegShow").Height);
+        }
+
+        [Fact]
+        public void RegisterMapIsClearedAndBuiltAgain()
+        {
+            var map = Get<Control>("panelRegMap");
+            UITextBox old = Map.tbRegValueDic[13];
+            Map.ClearRegMap(map);
+            Assert.True(old.IsDisposed);
+            Map.CreateRegMap(map);
+            Assert.Equal(20, Map.tbRegValueDic.Count);
+            Assert.Same(map, Map.tbRegValueDic[13].Parent);
+            Assert.Same(Map.tbRegValueDic[5], Map.ckbRegValueDic[5].Parent);
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace SensorControl.Tests
     /// <summary>
     /// Test helper: a socat pty pair with the board stand-in (BoardStandIn.exe, beside the tests)
     /// on its device end, and BOARD_USB_LINK naming the app end, the USB link. Options go to the
-    /// stand-in as they are (chip=7801, silent, badcrc, badlength, nochunkack, nocomplete).
+    /// stand-in as they are (chip=7801, silent, badcrc, badlength, nochunkack, nocomplete, refuse).
     /// Dispose unplugs the board: the link disappears. Every instance in one test run uses the same
     /// link path, because the window's device notifier reads the variable once, when the window is
     /// created: touch Link before the window is first created.

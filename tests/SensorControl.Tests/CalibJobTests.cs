@@ -182,6 +182,41 @@ namespace SensorControl.Tests
             }
         }
 
+        static void Reading(bool on) => typeof(FormMain).GetProperty("IsReadingReg").SetValue(Form, on);
+
+        [Fact]
+        public void RefusedAnlcSwitchFlipsBackOnce()
+        {
+            var sw = Get<UISwitch>("switchANLCEn");
+            Reading(true); // set without a write
+            sw.Active = false;
+            Reading(false);
+            using (new Plugged(true, "refuse"))
+            {
+                // Ends a switch that would go on bouncing: later flips then write nothing.
+                var breaker = new Timer { Interval = 4000 };
+                breaker.Tick += (s, e) => { breaker.Stop(); Reading(true); };
+                breaker.Start();
+                Boxes.Clear();
+                sw.Active = true;
+                breaker.Dispose();
+                Reading(false);
+                Assert.Equal(new[] { "设置校准开关失败" }, Boxes);
+                Assert.False(sw.Active);
+            }
+        }
+
+        [Fact]
+        public void RefusedRpmTestLeavesTheGainTrimControlsUsable()
+        {
+            using (new Plugged(true, "refuse"))
+            {
+                Assert.Equal(new[] { Msg("SetTestRPMParamFail") }, Call("btStartTestRPM_Click"));
+                Assert.True(Get<Control>("btStartCalcuCalibData").Enabled);
+                Assert.True(Get<Control>("cbbRPM").Enabled);
+            }
+        }
+
         /// <summary>
         /// Collects with the given handler, then checks the chart's series and the exported file.
         /// </summary>
@@ -257,6 +292,22 @@ namespace SensorControl.Tests
                 Assert.Equal(new[] { Msg("IAPSuccess") }, Call("btStartIAP_Click"));
                 Assert.False(Shown("btIntoIAP"));
             }
+        }
+
+        [Fact]
+        public void IntoIapWithoutABoardGivesUp()
+        {
+            // A board plugged in late ends a wait that would never end on its own.
+            BoardStandInProcess late = null;
+            var plug = new Timer { Interval = 8000 };
+            plug.Tick += (s, e) => { plug.Stop(); late = new BoardStandInProcess(); };
+            plug.Start();
+            List<string> boxes = Call("btIntoIAP_Click");
+            plug.Dispose();
+            if (Get<Hid>("_hid").Opened) Call("btConnect_Click");
+            late?.Dispose();
+            Assert.Null(late);
+            Assert.Empty(boxes);
         }
 
         [Fact]

@@ -233,6 +233,20 @@ namespace SensorControl.Tests
         }
 
         [Fact]
+        public void ShortAnswerOfAnotherTypeLeavesNothingToSave()
+        {
+            read(0x5A);
+            using (ModuleStandIn gps = new ModuleStandIn())
+            {
+                gps.AnswerOnce(new byte[] { 2, 45, 0, Utils.calcCRCChecksum(new byte[] { 45, 0 }) });
+                port(gps.Port);
+                click(com, "cmdLoad_Click");
+                Assert.Equal("Answer too short (2<21)", status);
+                Assert.Null(get<Sensor>(com, "sensor"));
+            }
+        }
+
+        [Fact]
         public void Close()
         {
             read(0x3C);
@@ -310,6 +324,39 @@ namespace SensorControl.Tests
             return new[] { texts[2], texts[0], texts[1] };
         }
 
+        /// <summary>
+        /// Update stays refused once the file or the device is lost: after a file that does not
+        /// load, and after a device read that fails.
+        /// </summary>
+        [Fact]
+        public void FirmwareDialogForgetsAFailedFileAndALostDevice()
+        {
+            read(45);
+            string good = fws(), bad = tmp + ".bad.fws";
+            File.WriteAllBytes(bad, new byte[10]);
+            bool[] enabled = new bool[3];
+            string[] device = null;
+            dialogs(() => click(com, "cmdFWUpdate_Click_1"),
+                on<FWDiag>(d => click(d, "button1_Click")),
+                file(good),
+                on<FWDiag>(d => { enabled[0] = get<Button>(d, "cmdUpdate").Enabled; click(d, "button1_Click"); },
+                    d => get<Label>(d, "lblFilename").Text == good),
+                file(bad),
+                box(DialogResult.OK),
+                on<FWDiag>(d =>
+                {
+                    enabled[1] = get<Button>(d, "cmdUpdate").Enabled;
+                    module.Dispose();
+                    module = null;
+                    click(d, "cmdReadDev_Click");
+                    enabled[2] = get<Button>(d, "cmdUpdate").Enabled;
+                    device = new[] { get<Label>(d, "lblModuleName").Text, get<Label>(d, "lblDevVersion").Text };
+                    d.Close();
+                }, d => get<Label>(d, "lblFilename").Text == bad && d.Enabled));
+            Assert.Equal(new[] { true, false, false }, enabled);
+            Assert.Equal(new[] { "", "" }, device);
+        }
+
         [Fact]
         public void FirmwareUpdate()
         {
@@ -351,11 +398,12 @@ namespace SensorControl.Tests
         }
 
         [Theory]
-        [InlineData(0, "Selftest OK!")]
-        [InlineData(3, "Selftest: Button pressed")]
-        public void Selftest(int selftest, string result)
+        [InlineData(0x5A, 0, "Selftest OK!")]
+        [InlineData(0x5A, 3, "Selftest: Button pressed")]
+        [InlineData(0x99, 0, "Sensor not found (153)")]
+        public void Selftest(byte version, int selftest, string result)
         {
-            production(0x5A, selftest);
+            production(version, selftest);
             click(com, "menuSelfTest_Click");
             Assert.Equal(result, status);
         }

@@ -102,7 +102,18 @@ namespace SensorControl.ControlAbout
             // begins at y 40 again.
             _locationX = 0;
             _locationY = REG_TB_HEIGHT;
+            // The rows are released with their own fonts, and the lookups forget them, so the
+            // build can add the same ids again.
+            foreach (Control c in parent.Controls.Cast<Control>().ToList())
+            {
+                c.Font.Dispose();
+                c.Dispose();
+            }
             parent.Controls.Clear();
+            tbRegValueDic.Clear();
+            ckbRegValueDic.Clear();
+            _tbRegDescDic.Clear();
+            _tbRegTitleDic.Clear();
         }
 
         /// <summary>

@@ -76,9 +76,9 @@ namespace SensorControl.selrozo
             }
 
             val = (short)mag;
-            // Integer division truncates toward zero. A word of 0xFFFF (-1) therefore yields 0,
-            // and -3 yields -1.
-            val /= 2;
+            // The arithmetic shift drops the flag bit and keeps the sign: a word of 0xFFFF yields
+            // -1, and 0xFFFD yields -2.
+            val >>= 1;
 
             if (!classes.ContainsKey(clsid[0]))
             {
