@@ -82,7 +82,7 @@ namespace SensorControl
 			    }
 			    else
 			    {
-                    val = (short)InOut.intFromNumeric((NumericUpDown)num);
+                    val = InOut.intFromNumeric(num);
 			    }
 		    }
 		    return val;

@@ -56,7 +56,7 @@ namespace SensorControl
             return form;
         }
 
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }

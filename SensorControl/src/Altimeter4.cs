@@ -57,13 +57,13 @@ namespace SensorControl
 
 
 
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }
 
         /// <summary>
-        /// Callers must check hasSelftext first because this always throws.
+        /// Callers must check hasSelftest first because this always throws.
         /// </summary>
         public SelftestResult selftestResults()
         {

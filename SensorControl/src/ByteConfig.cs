@@ -24,11 +24,11 @@ namespace SensorControl
             byte val = data.Dequeue();
             if (div10)
             {
-                InOut.intToDiv10Numeric(val, (NumericUpDown)num);
+                InOut.intToDiv10Numeric(val, num);
             }
             else
             {
-                InOut.intToNumeric(val, (NumericUpDown)num);
+                InOut.intToNumeric(val, num);
             }
         }
 
@@ -44,7 +44,7 @@ namespace SensorControl
             }
             else
             {
-                val = (byte)InOut.intFromNumeric((NumericUpDown)num);
+                val = (byte)InOut.intFromNumeric(num);
             }
             data.Add(val);
         }

@@ -51,7 +51,7 @@ namespace SensorControl
             // tmrMessage
             // 
             this.tmrMessage.Interval = 2500;
-            this.tmrMessage.Tick += new System.EventHandler(this.timer1_Tick);
+            this.tmrMessage.Tick += new System.EventHandler(this.tmrMessage_Tick);
             // 
             // toolStrip1
             // 

@@ -87,7 +87,7 @@ namespace SensorControl
             lblStatus.ForeColor = Color.DarkGreen;
             lblStatus.Text = m;
             // Stop then Start restarts the 2.5 s countdown, so each new message stays fully
-            // visible before timer1_Tick clears it.
+            // visible before tmrMessage_Tick clears it.
             tmrMessage.Stop();
             tmrMessage.Start();
         }
@@ -167,7 +167,7 @@ namespace SensorControl
         {
         }
 
-        private void timer1_Tick(object sender, EventArgs e)
+        private void tmrMessage_Tick(object sender, EventArgs e)
         {
             messageClear();
         }
@@ -430,8 +430,7 @@ namespace SensorControl
 
         private List<int> fillAllWithRandom()
         {
-            List<int> vals = sensor.getConfig().fillAllWithRandom();
-            return vals;
+            return sensor.getConfig().fillAllWithRandom();
         }
 
 
@@ -550,7 +549,7 @@ namespace SensorControl
         {
             if (sensor != null)
             {
-                if (sensor.hasSelftext())
+                if (sensor.hasSelftest())
                 {
                     int testcom = sensor.selftestResults().selftestCommand();
                     try

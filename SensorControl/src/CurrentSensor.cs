@@ -73,7 +73,7 @@ namespace SensorControl
             return form;
         }
 
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return true;
         }

@@ -50,18 +50,15 @@ namespace SensorControl
         public ROMCode readRomCode()
         {
             byte[] data;
-            ROMCode readCode, emptyCode;
             try
             {
                 // A failed request becomes an empty ROMCode rather than an exception. Callers test
                 // isValid instead of catching.
                 data = Program.com.sensorRequest( new byte[] { 117 }, 500 );
-                readCode = new ROMCode( data );
-                return readCode;
+                return new ROMCode( data );
             }
             catch ( SensorIOException ) {
-                emptyCode = new ROMCode();
-                return emptyCode;
+                return new ROMCode();
             }
         }
 
@@ -255,7 +252,7 @@ namespace SensorControl
             {
                 // 16383 and -16384 mark a disabled voltage limit. Any other value is in tenths of
                 // a volt, so 125 shows as "12.5 V".
-                if ( v == 16383 || v == -16384 )
+                if ( v == AlertElement.ALERT_MAX || v == AlertElement.ALERT_MIN )
                     return "OFF";
                 double dv = v;
                 dv /= 10;

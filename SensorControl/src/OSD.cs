@@ -13,14 +13,14 @@ namespace SensorControl
         static SelftestResultDict selftestTexts;
 
         /// <summary>
-        /// The address, the eight texts and 500 are passed straight to SelftestResultDict.
+        /// The command, the eight texts and 500 are passed straight to SelftestResultDict.
         /// </summary>
         static OSD()
         {
-            byte addr = 0x88;
+            byte command = 0x88;
             string[] texts = { "I2C no Ack", "Wrong Voltage","Button pressed", "SDA low", "SCL low",
                 "OW no presence", "OW wrong family", "15<temp<35"};
-            selftestTexts = new SelftestResultDict(addr, texts, 500);
+            selftestTexts = new SelftestResultDict(command, texts, 500);
         }
 
         public OSD()
@@ -77,7 +77,7 @@ namespace SensorControl
             return form;
         }
 
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }

@@ -47,7 +47,7 @@ namespace SensorControl
         {
             return f;
         }
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }

@@ -48,7 +48,7 @@ namespace SensorControl
         {
             return f;
         }
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }

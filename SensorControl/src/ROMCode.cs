@@ -12,7 +12,7 @@ namespace SensorControl
         private UInt64 rom;
 
         public const byte DS18B20 = 0x28;
-        public const byte DS2041 = 0x01;
+        public const byte DS2401 = 0x01;
 
         #region ctor
         public ROMCode(byte[] b)
@@ -71,8 +71,7 @@ namespace SensorControl
 
         public void addBytesToList(List<byte> l)
         {
-            byte[] rom_bytes = getBytes();
-            l.AddRange(rom_bytes);
+            l.AddRange(getBytes());
         }
 
         public bool isValid()

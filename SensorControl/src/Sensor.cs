@@ -18,7 +18,7 @@ namespace SensorControl
         /// <summary>
         /// When false, selftestResults may throw, so callers must check this first.
         /// </summary>
-        bool hasSelftext();
+        bool hasSelftest();
         SelftestResult selftestResults();
         /// <summary>
         /// When false, bootloaderInfos may throw.

@@ -54,12 +54,12 @@ namespace SensorControl
         {
             return f;
         }
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }
         /// <summary>
-        /// Callers should check hasSelftext first; this always throws.
+        /// Callers should check hasSelftest first; this always throws.
         /// </summary>
         public SelftestResult selftestResults()
         {

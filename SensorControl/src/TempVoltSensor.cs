@@ -67,7 +67,7 @@ namespace SensorControl
         /// <summary>
         /// With false here, selftest and selftestResults are never consulted for this module.
         /// </summary>
-        public bool hasSelftext()
+        public bool hasSelftest()
         {
             return false;
         }

@@ -100,8 +100,8 @@ namespace SensorControl.osd
 
         public int setToRandom(Random rnd)
         {
-            // Next(0, ROWS) gives 0 to 15, so the off entry can be chosen.
-            box.SelectedIndex = rnd.Next(0, ROWS);
+            // Next(0, OFF_INDEX + 1) gives 0 to 15, so the off entry can be chosen.
+            box.SelectedIndex = rnd.Next(0, OFF_INDEX + 1);
             row.Value = rnd.Next(0, 15);
             col.Value = rnd.Next(0, 29);
             int val = rnd.Next(0, 2);

@@ -49,7 +49,7 @@ namespace SensorControl.selrozo
             // value class.
             byte instanceid = (byte)(raw[0] >> 4);
             byte[] clsid = { (byte)(raw[0] & 0x0f), raw[1], raw[2] };
-            bool hasFrac = false;
+            bool alert = false;
 
             ushort mag = clsid[2];
             short val = 0;
@@ -67,12 +67,12 @@ namespace SensorControl.selrozo
             {
                 // 0x8000 is excluded from the flag test. Its bit 0 is clear anyway, so this only
                 // guards the rule explicitly.
-                hasFrac = false;
+                alert = false;
             }
             else
             {
                 // Bit 0 carries the flag, and the remaining 15 bits carry the signed value.
-                hasFrac = (mag & 1) > 0;
+                alert = (mag & 1) > 0;
             }
 
             val = (short)mag;
@@ -86,7 +86,7 @@ namespace SensorControl.selrozo
             }
             string decoded = classes[clsid[0]].decode(val);
 
-            return new SensorValue(instanceid, clsid[0], decoded, hasFrac, val);
+            return new SensorValue(instanceid, clsid[0], decoded, alert, val);
         }
     }
 
