@@ -439,7 +439,7 @@ namespace SensorControl.Communication
 
 
         /// <summary>
-        /// 【协议完成】获取设置采集长度命令
+        /// 获取设置采集长度命令
         /// </summary>
         public static byte[] GetSetCollectLengthCommand(uint len)
         {
@@ -449,7 +449,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取设置编码器物理分辨率命令
+        /// 获取设置编码器物理分辨率命令
         /// </summary>
         public static byte[] GetSetHEncResolutionCommand(uint resolution)
         {
@@ -459,7 +459,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取设置电机编码器物理分辨率命令
+        /// 获取设置电机编码器物理分辨率命令
         /// </summary>
         public static byte[] GetSetMEncResolutionCommand(uint resolution)
         {
@@ -469,13 +469,13 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取设置增益微调计算参数命令
+        /// 获取设置增益微调计算参数命令
         /// </summary>
         public static byte[] GetSetGainTrimCalcuParamCommand(uint rpm, uint resolution, byte basegain, byte finalgain)
         {
             // The frame is 15 bytes: 5 of framing plus a 10-byte data part holding two 4-byte
             // values and two 1-byte gains.
-            var command = new byte[(byte)DATA_FRAME_LENGTH_BEYOND_DATA + 4 * 2 + 1 * 2];
+            var command = new byte[DATA_FRAME_LENGTH_BEYOND_DATA + 4 * 2 + 1 * 2];
             command[0] = (byte)DataFrameHead.HEAD_PARAM_SET;                            // 帧头
             command[1] = (byte)ParamSet.SET_GAIN_TRIM_CALCU_PARAM;                      // 命令码
             command[2] = (byte)(4 * 2 + 1 * 2);                                         // 数据长度
@@ -504,7 +504,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取设置采集模式参数的命令
+        /// 获取设置采集模式参数的命令
         /// </summary>
         public static byte[] GetSetCollectModeParamsCommand(CollectModeEnum collectMode, HEncProtocolEnum hencProtocol, ushort hencTriggerCount, uint timerInterval, CollectDataTypeEnum dataType)
         {
@@ -518,7 +518,7 @@ namespace SensorControl.Communication
                 // mode.
                 return GetParamSetCommand(
                     ParamSet.SET_COLLECT_MODE_PARAMS,
-                    (byte)0x00,     // 编码器信号触发
+                    (byte)CollectModeEnum.COLLECT_MODE_HENC_TRIGGER,
                     (byte)hencProtocol,
                     (byte)(hencTriggerCount >> 8),
                     (byte)hencTriggerCount,
@@ -531,7 +531,7 @@ namespace SensorControl.Communication
                 // byte; e.g. 100000 (0x186A0) gives 01 00 01 86 A0 00.
                 return GetParamSetCommand(
                     ParamSet.SET_COLLECT_MODE_PARAMS,
-                    (byte)0x01,     // 定时
+                    (byte)CollectModeEnum.COLLECT_MODE_TIMER,
                     (byte)(timerInterval >> 24),
                     (byte)(timerInterval >> 16),
                     (byte)(timerInterval >> 8),
@@ -545,7 +545,7 @@ namespace SensorControl.Communication
                 // 0x01000010 goes out as 00 00 10.
                 return GetParamSetCommand(
                     ParamSet.SET_COLLECT_MODE_PARAMS,
-                    (byte)0x02,     // 电机编码器定时
+                    (byte)CollectModeEnum.COLLECT_MODE_MENC_TIMER,
                     (byte)dataType,
                     (byte)(timerInterval >> 16),
                     (byte)(timerInterval >> 8),
@@ -557,7 +557,7 @@ namespace SensorControl.Communication
                 // Stop mode sends 0xFF followed by five zeros, so every other argument is ignored.
                 return GetParamSetCommand(
                     ParamSet.SET_COLLECT_MODE_PARAMS,
-                    (byte)0xFF,     // 不采集
+                    (byte)CollectModeEnum.COLLECT_MODE_NONE,
                     0,
                     0,
                     0,
@@ -574,7 +574,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取设置芯片类型的命令
+        /// 获取设置芯片类型的命令
         /// </summary>
         public static byte[] GetSetChipTypeCommand(ushort type)
         {
@@ -640,7 +640,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取采集数据数命令
+        /// 获取读取采集数据数命令
         /// </summary>
         public static byte[] GetReadCollectNumCommand()
         {
@@ -650,7 +650,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取采集数据长度命令
+        /// 获取读取采集数据长度命令
         /// </summary>
         public static byte[] GetReadCollectLengthCommand()
         {
@@ -658,7 +658,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取采集状态命令
+        /// 获取读取采集状态命令
         /// </summary>
         public static byte[] GetReadCollectStatusCommand()
         {
@@ -666,7 +666,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取编码器物理分辨率的命令
+        /// 获取读取编码器物理分辨率的命令
         /// </summary>
         public static byte[] GetReadHEncResolutionCommand()
         {
@@ -674,7 +674,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取电机编码器物理分辨率的命令
+        /// 获取读取电机编码器物理分辨率的命令
         /// </summary>
         public static byte[] GetReadMEncResolutionCommand()
         {
@@ -682,7 +682,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取编码器当前累积位置的命令
+        /// 获取读取编码器当前累积位置的命令
         /// </summary>
         public static byte[] GetReadHEncPosCommand()
         {
@@ -690,7 +690,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取电机编码器当前累积位置的命令
+        /// 获取读取电机编码器当前累积位置的命令
         /// </summary>
         public static byte[] GetReadMEncPosCommand()
         {
@@ -698,7 +698,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取编码器、电机编码器当前累积位置的命令
+        /// 获取读取编码器、电机编码器当前累积位置的命令
         /// </summary>
         public static byte[] GetReadHMEncPosCommand()
         {
@@ -708,7 +708,7 @@ namespace SensorControl.Communication
 
 
         /// <summary>
-        /// 【协议完成】获取读取编码器累积位置缓存值的命令
+        /// 获取读取编码器累积位置缓存值的命令
         /// </summary>
         public static byte[] GetReadHEncPosBufferCommand(ushort addr)
         {
@@ -719,7 +719,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取电机编码器累积位置缓存值的命令
+        /// 获取读取电机编码器累积位置缓存值的命令
         /// </summary>
         public static byte[] GetReadMEncPosBufferCommand(ushort addr)
         {
@@ -729,7 +729,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取外部下位机发送的RS485数据的命令
+        /// 获取外部下位机发送的RS485数据的命令
         /// </summary>
         public static byte[] GetReadRS485DataCommand()
         {
@@ -737,7 +737,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取角度差校准标定状态的命令
+        /// 获取角度差校准标定状态的命令
         /// </summary>
         public static byte[] GetReadAngleDiffCalStatusCommand()
         {
@@ -745,7 +745,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取角度差校准数据的命令
+        /// 获取角度差校准数据的命令
         /// </summary>
         public static byte[] GetReadAngleDiffCalDataCommand()
         {
@@ -755,7 +755,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取标定计算过程数据的命令
+        /// 获取标定计算过程数据的命令
         /// </summary>
         public static byte[] GetReadCalibCalcuProcessCommand()
         {
@@ -763,7 +763,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取增益微调计算数据的命令
+        /// 获取增益微调计算数据的命令
         /// </summary>
         public static byte[] GetReadGainTrimCalcuDataCommand()
         {
@@ -771,7 +771,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取转速测试数据的命令
+        /// 获取转速测试数据的命令
         /// </summary>
         public static byte[] GetReadRPMTestDataCommand()
         {
@@ -779,7 +779,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取采集模式参数的命令
+        /// 获取读取采集模式参数的命令
         /// </summary>
         public static byte[] GetReadCollectModeParamsCommand()
         {
@@ -787,7 +787,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取串口连接消息的命令
+        /// 获取读取串口连接消息的命令
         /// </summary>
         public static byte[] GetReadConnectMsgCommand()
         {
@@ -797,7 +797,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取版本消息的命令
+        /// 获取读取版本消息的命令
         /// </summary>
         public static byte[] GetReadVersionMsgCommand()
         {
@@ -805,7 +805,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取芯片型号的命令
+        /// 获取读取芯片型号的命令
         /// </summary>
         public static byte[] GetReadChipTypeCommand()
         {
@@ -841,7 +841,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取启动/停止采集命令
+        /// 获取启动/停止采集命令
         /// </summary>
         public static byte[] GetStartCollectCommand(bool isStart)
         {
@@ -851,7 +851,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取启动/停止ACC捕抓命令
+        /// 获取启动/停止ACC捕抓命令
         /// </summary>
         public static byte[] GetStartAccCatchCommand(bool isStart)
         {
@@ -859,7 +859,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取启动/停止角度差校准命令
+        /// 获取启动/停止角度差校准命令
         /// </summary>
         public static byte[] GetStartAngleDiffCalCommand(bool isStart)
         {
@@ -867,11 +867,11 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取启动/停止写入角度差校准数据命令
+        /// 获取启动/停止写入角度差校准数据命令
         /// </summary>
         /// <param name="isStart">启动或停止</param>
         /// <param name="corrLevel">校正+/-代码级，若为0xFF则不发此数据</param>
-        public static byte[] GetStartAngleDiffCalibCommand(bool isStart, byte corrLevel = 0xFF)
+        public static byte[] GetStartWriteAngleDiffDataCommand(bool isStart, byte corrLevel = 0xFF)
         {
             // 0xFF is the marker for no level: with it the frame carries only the start/stop byte
             // (6 bytes); any other value is appended after that byte (7 bytes). A level of 0xFF
@@ -887,7 +887,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取启动芯片掉电保存命令
+        /// 获取启动芯片掉电保存命令
         /// </summary>
         public static byte[] GetStartSaveWriteRegCommand(byte status)
         {
@@ -903,7 +903,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取启动IAP命令
+        /// 获取启动IAP命令
         /// </summary>
         public static byte[] GetStartIAPCommand()
         {
@@ -912,7 +912,7 @@ namespace SensorControl.Communication
             var command = new byte[DATA_FRAME_LENGTH_BEYOND_DATA];
             command[0] = (byte)DataFrameHead.HEAD_FUNC_TEST;        // 帧头
             command[1] = (byte)FuncTest.START_IAP;                  // 命令码
-            command[2] = 0;                                         // 数据长度
+            command[2] = DATA_LENGTH_NON_DATA;                      // 数据长度
 
             // The CRC length works out to 3, so the checksum lands at indexes 3 and 4.
             return GetCommandAfterCRC(command, DATA_FRAME_LENGTH_BEFORE_DATA + command[2]);
@@ -948,7 +948,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取角度命令
+        /// 获取读取角度命令
         /// </summary>
         public static byte[] GetReadAngleCommand()
         {
@@ -957,7 +957,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取寄存器命令
+        /// 获取读取寄存器命令
         /// </summary>
         public static byte[] GetReadRegCommand(ushort addr)
         {
@@ -980,7 +980,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取写入寄存器命令
+        /// 获取写入寄存器命令
         /// </summary>
         public static byte[] GetWriteRegCommand(ushort addr, byte data)
         {
@@ -1004,7 +1004,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取写入MTP命令
+        /// 获取写入MTP命令
         /// </summary>
         public static byte[] GetWriteMTPCommand(byte addr, byte data)
         {
@@ -1021,7 +1021,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取指定编号寄存器命令
+        /// 获取读取指定编号寄存器命令
         /// </summary>
         public static byte[] GetReadSpecificRegCommand<T>(T regId)
         {
@@ -1037,7 +1037,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取写入指定编号寄存器命令
+        /// 获取写入指定编号寄存器命令
         /// </summary>
         public static byte[] GetWriteSpecificRegCommand<T>(T regId, uint data)
         {
@@ -1061,7 +1061,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取写入指定编号MTP命令
+        /// 获取写入指定编号MTP命令
         /// </summary>
         public static byte[] GetWriteSpecificMTPCommand(KTH78_RegIdEnum regId, uint data)
         {
@@ -1082,7 +1082,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取直接读取PWM角度命令
+        /// 获取直接读取PWM角度命令
         /// </summary>
         public static byte[] GetReadPWMAngleCommand()
         {
@@ -1092,7 +1092,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取读取PWM抓拍数据命令
+        /// 获取读取PWM抓拍数据命令
         /// </summary>
         public static byte[] GetReadPWMCaptureDataCommand()
         {
@@ -1111,13 +1111,13 @@ namespace SensorControl.Communication
             var command = new byte[DATA_FRAME_LENGTH_BEYOND_DATA];
             command[0] = (byte)DataFrameHead.HEAD_CHIP_OPERATE;         // 帧头
             command[1] = (byte)chipOperate;                             // 命令码
-            command[2] = 0;                                             // 数据长度
+            command[2] = DATA_LENGTH_NON_DATA;                          // 数据长度
 
             return GetCommandAfterCRC(command, DATA_FRAME_LENGTH_BEFORE_DATA + command[2]);
         }
 
         /// <summary>
-        /// 【协议完成】获取SPI命令直接转发命令
+        /// 获取SPI命令直接转发命令
         /// </summary>
         public static byte[] GetSPITransmitCommand(byte[] spiCommand)
         {
@@ -1146,7 +1146,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取清空RS485接收缓存命令
+        /// 获取清空RS485接收缓存命令
         /// </summary>
         public static byte[] GetClearRS485BufferCommand()
         {
@@ -1156,7 +1156,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取串口打印RS485接收缓存位置命令
+        /// 获取串口打印RS485接收缓存位置命令
         /// </summary>
         public static byte[] GetPrintRS485PosCommand()
         {
@@ -1164,7 +1164,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取写操作使能命令
+        /// 获取写操作使能命令
         /// </summary>
         public static byte[] GetWriteRegEnableCommand()
         {
@@ -1172,7 +1172,7 @@ namespace SensorControl.Communication
         }
 
         /// <summary>
-        /// 【协议完成】获取设置A1A0命令
+        /// 获取设置A1A0命令
         /// </summary>
         public static byte[] GetSetA1A0Command(byte a1a0)
         {
@@ -1450,7 +1450,7 @@ namespace SensorControl.Communication
         /// <summary>
         /// 检测启动/停止写入角度差校准数据命令的响应
         /// </summary>
-        public static bool IsStartAngleDiffCalibOK(byte[] response)
+        public static bool IsStartWriteAngleDiffDataOK(byte[] response)
         {
             return IsCheckResponseOK(response, DataFrameHead.HEAD_FUNC_TEST, FuncTest.START_WRITE_ANGLE_DIFF_DATA);
         }
@@ -1640,7 +1640,7 @@ namespace SensorControl.Communication
             var isOk = false;
 
             // 响应数据长度必须大于帧头
-            if (response.Length < 5)
+            if (response.Length < DATA_FRAME_LENGTH_BEYOND_DATA)
             {
                 // Fewer than 5 bytes cannot hold head, code, length and CRC. A null response
                 // throws NullReferenceException at the Length check above instead of returning
@@ -1650,7 +1650,7 @@ namespace SensorControl.Communication
             else
             {
                 // 响应数据长度有固定部分和字节数少部分。若字节数少于响应的数据长度，则一定错误
-                var responseLen = (dataLen == 0 ? response[2] : dataLen) + DATA_FRAME_LENGTH_BEYOND_DATA;
+                var responseLen = (dataLen == DATA_LENGTH_NON_DATA ? response[2] : dataLen) + DATA_FRAME_LENGTH_BEYOND_DATA;
                 // The expected size is the data length plus 5, with the data length taken from
                 // response[2] when dataLen is 0; e.g. response[2] = 4 needs at least 9 bytes.
                 // Bytes beyond that size are allowed and ignored.

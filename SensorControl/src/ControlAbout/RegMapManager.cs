@@ -73,7 +73,7 @@ namespace SensorControl.ControlAbout
         /// height empty at the top of the parent.
         /// </summary>
         private int _locationX = 0;
-        private int _locationY = 40;
+        private int _locationY = REG_TB_HEIGHT;
 
         /// <summary>
         /// Id of the value box that has focus; int.MaxValue matches no register id, so then every
@@ -239,14 +239,14 @@ namespace SensorControl.ControlAbout
         {
             // A read-only white box keeps the grid look and hosts the checkbox; its null Tag makes
             // GetTextBoxRegValue report 0 for this row.
-            UITextBox tbTitle = CreateNormalTextBox();
-            tbTitle.Text = "";
-            tbTitle.Tag = null;
-            tbTitle.ReadOnly = true;
-            tbTitle.FillReadOnlyColor = Color.White;
-            tbTitle.Location = new Point(_locationX, _locationY);
-            tbTitle.Size = new Size(REG_VALUE_TB_WIDTH, REG_TB_HEIGHT);
-            tbTitle.Anchor = AnchorStyles.Top | AnchorStyles.Right;
+            UITextBox tbHost = CreateNormalTextBox();
+            tbHost.Text = "";
+            tbHost.Tag = null;
+            tbHost.ReadOnly = true;
+            tbHost.FillReadOnlyColor = Color.White;
+            tbHost.Location = new Point(_locationX, _locationY);
+            tbHost.Size = new Size(REG_VALUE_TB_WIDTH, REG_TB_HEIGHT);
+            tbHost.Anchor = AnchorStyles.Top | AnchorStyles.Right;
 
             UICheckBox uiCheckbox = new UICheckBox();
             // The id is carried by the checkbox, not by its host box.
@@ -259,12 +259,12 @@ namespace SensorControl.ControlAbout
             uiCheckbox.BackColor = Color.Transparent;
             // The handler is attached after Checked is set, so the starting state sends no write.
             uiCheckbox.CheckedChanged += CheckBoxRegValue_CheckedChanged;
-            tbTitle.Controls.Add(uiCheckbox);
+            tbHost.Controls.Add(uiCheckbox);
             uiCheckbox.BringToFront();
             // Keyed by id so readings and the Xtrim/Ytrim exclusion can find the checkbox.
             ckbRegValueDic.Add(Convert.ToInt32(tag), uiCheckbox);
-            parent.Controls.Add(tbTitle);
-            return tbTitle;
+            parent.Controls.Add(tbHost);
+            return tbHost;
         }
 
         /// <summary>
@@ -321,9 +321,9 @@ namespace SensorControl.ControlAbout
         /// <returns></returns>
         private UITextBox AddRegNameTextBox(string text, Control parent, Size size)
         {
-            UITextBox tbTitle = AddReadOnlyTextBox(text, parent, size);
-            tbTitle.Anchor = AnchorStyles.Top | AnchorStyles.Left;
-            return tbTitle;
+            UITextBox tbName = AddReadOnlyTextBox(text, parent, size);
+            tbName.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+            return tbName;
         }
         /// <summary>
         /// 增加描述输入框
@@ -334,9 +334,9 @@ namespace SensorControl.ControlAbout
         /// <returns></returns>
         private UITextBox AddRegDescTextBox(string text, Control parent, Size size)
         {
-            UITextBox tbTitle = AddReadOnlyTextBox(text, parent, size);
-            tbTitle.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
-            return tbTitle;
+            UITextBox tbDesc = AddReadOnlyTextBox(text, parent, size);
+            tbDesc.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
+            return tbDesc;
         }
 
         /// <summary>
@@ -348,14 +348,14 @@ namespace SensorControl.ControlAbout
         /// <returns></returns>
         private UITextBox AddReadOnlyTextBox(string text, Control parent, Size size)
         {
-            UITextBox tbTitle = CreateNormalTextBox();
-            tbTitle.Text = text;
-            tbTitle.ReadOnly = true;
+            UITextBox tbReadOnly = CreateNormalTextBox();
+            tbReadOnly.Text = text;
+            tbReadOnly.ReadOnly = true;
             // Placed at the current cursor; the callers advance the cursor themselves.
-            tbTitle.Location = new Point(_locationX, _locationY);
-            tbTitle.Size = size;
-            parent.Controls.Add(tbTitle);
-            return tbTitle;
+            tbReadOnly.Location = new Point(_locationX, _locationY);
+            tbReadOnly.Size = size;
+            parent.Controls.Add(tbReadOnly);
+            return tbReadOnly;
         }
         
         /// <summary>
@@ -381,8 +381,7 @@ namespace SensorControl.ControlAbout
             if (e.KeyCode == Keys.Return && textBox.Text!="")
             {
                 int regId = Convert.ToInt32(textBox.Tag);
-                string str = textBox.Text;
-                uint value = Convert.ToUInt32(str);
+                uint value = Convert.ToUInt32(textBox.Text);
                 // The id is narrowed to byte and cast to the board's register enum to build the
                 // write command for this value.
                 byte[] writeRegSendCommandBuffer = Board.GetWriteSpecificRegCommand<Board.KTH71_RegIdEnum>((Board.KTH71_RegIdEnum)(byte)regId, value);
@@ -398,9 +397,9 @@ namespace SensorControl.ControlAbout
             string str = textBox.Text;
             int length = str.Length;
             //显示范围限定
-            int regAddress = Convert.ToInt32(textBox.Tag);
+            int regId = Convert.ToInt32(textBox.Tag);
             // Looks the register up by list position, relying on position equal to id.
-            int RegBitNum = RegMapManager.GetInstance().regList[regAddress].RegBitNum;
+            int regBitNum = RegMapManager.GetInstance().regList[regId].RegBitNum;
             if (str != "")
             {
                 //输入只能是数字
@@ -408,7 +407,7 @@ namespace SensorControl.ControlAbout
                 {
                     int value = Convert.ToInt32(str);
                     //输入只能在某个范围内
-                    if (value >= 0 && value <= (Math.Pow(2, RegBitNum) - 1))
+                    if (value >= 0 && value <= (Math.Pow(2, regBitNum) - 1))
                     {
                         // Rewriting drops leading zeros, e.g. "007" becomes "7"; each assignment
                         // fires TextChanged again, which checks the new text.
@@ -447,9 +446,9 @@ namespace SensorControl.ControlAbout
             // written back to the board.
             if (!FormMain.GetInstance().IsReadingReg)
             {
-                UICheckBox textBox = (UICheckBox)sender;
-                int regId = Convert.ToInt32(textBox.Tag);
-                uint value = textBox.Checked ? (uint)1 : 0;
+                UICheckBox checkBox = (UICheckBox)sender;
+                int regId = Convert.ToInt32(checkBox.Tag);
+                uint value = checkBox.Checked ? (uint)1 : 0;
                 byte[] writeRegSendCommandBuffer = Board.GetWriteSpecificRegCommand<Board.KTH71_RegIdEnum>((Board.KTH71_RegIdEnum)(byte)regId, value);
                 FormMain.GetInstance().SendCommand(writeRegSendCommandBuffer);
                 // Xtrim (16) and Ytrim (17) exclude each other: ticking one unticks the other
@@ -460,7 +459,7 @@ namespace SensorControl.ControlAbout
                     TrimWriteValue = 1;
                     if (ckbRegValueDic.ContainsKey(17))
                     {
-                        Board.Delay(RegMapManager.REG_TB_HEIGHT);
+                        Board.Delay(40);
                         ckbRegValueDic[17].Checked = false;
                     }
                 }
@@ -469,7 +468,7 @@ namespace SensorControl.ControlAbout
                     TrimWriteValue = 1;
                     if (ckbRegValueDic.ContainsKey(16))
                     {
-                        Board.Delay(RegMapManager.REG_TB_HEIGHT);
+                        Board.Delay(40);
                         ckbRegValueDic[16].Checked = false;
                     }
                 }
