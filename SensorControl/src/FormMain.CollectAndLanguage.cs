@@ -56,7 +56,7 @@ namespace SensorControl
                         case CollectStep.START_COLLECT:
                             // The step fails when CallFuncUntilConditionTrue returns false before
                             // the board both answered and reported TEST_START.
-                            checkResult = CallFuncUntilConditionTrue(CollectStep_StartCollect, () => _responStatus && _collectStatus == TestStatus.TEST_START, CHART_ANGLE_COUNT, 10);
+                            checkResult = CallFuncUntilConditionTrue(CollectStep_StartCollect, () => _responStatus && _collectStatus == TestStatus.TEST_START, 500, 10);
                             if (checkResult)
                             {
                                 _collectStep = CollectStep.WAIT_COLLECT_COMPLETE;
@@ -70,7 +70,7 @@ namespace SensorControl
                         case CollectStep.WAIT_COLLECT_COMPLETE:
                             // Same polling pattern, with a different last argument, until the
                             // board reports TEST_COMPLETE.
-                            checkResult = CallFuncUntilConditionTrue(CollectStep_WaitCollectComplete, () => _responStatus && _collectStatus == TestStatus.TEST_COMPLETE, CHART_ANGLE_COUNT, 40);
+                            checkResult = CallFuncUntilConditionTrue(CollectStep_WaitCollectComplete, () => _responStatus && _collectStatus == TestStatus.TEST_COMPLETE, 500, 40);
                             if (checkResult)
                             {
                                 _collectStep = CollectStep.START_READ_POS_BUFFER;
@@ -270,20 +270,20 @@ namespace SensorControl
         /// 通过采集拿到的磁编位置数据获取转速数据
         /// </summary>
         /// <param name="posData">采集拿到的数据集合</param>
-        /// <param name="startIndex">计算间隔</param>
+        /// <param name="interval">计算间隔</param>
         /// <returns>计算后的转速结果集合</returns>
-        private double[] GetSpeedFromPos(int[] posData, int startIndex)
+        private double[] GetSpeedFromPos(int[] posData, int interval)
         {
-            // Each speed value is the position change over startIndex samples, with wrap-around
+            // Each speed value is the position change over interval samples, with wrap-around
             // across the resolution folded back to the shorter way. Example with resolution 1000
-            // and startIndex 1: values 50 then 950 give diff 900, which exceeds 500, so it becomes
+            // and interval 1: values 50 then 950 give diff 900, which exceeds 500, so it becomes
             // (1000 - 900) = 100 times the sign of _magnPosIncrease. That gives 100 / 1000 *
             // 1000000 * 60 / 1000 / 19, about 315.8.
             int length = posData.Length;
             double[] magnSpeedRev = new double[length];
-            for (int i = startIndex; i < length; i++)
+            for (int i = interval; i < length; i++)
             {
-                double diff = posData[i] - posData[i - startIndex];
+                double diff = posData[i] - posData[i - interval];
                 if (diff > _magnPosResolution / 2)
                 {
                     // The sign of _magnPosIncrease sets the direction of a wrapped step, so it
@@ -294,15 +294,15 @@ namespace SensorControl
                 {
                     diff = (_magnPosResolution + diff) * (_magnPosIncrease / Math.Abs(_magnPosIncrease));
                 }
-                // Results are shifted to index i - startIndex, so the first value sits at 0 and
-                // the last startIndex entries remain unset after this loop.
-                magnSpeedRev[i - startIndex] = diff / _magnPosResolution * 1000000 * 60.0 / 1000 / 19;
+                // Results are shifted to index i - interval, so the first value sits at 0 and
+                // the last interval entries remain unset after this loop.
+                magnSpeedRev[i - interval] = diff / _magnPosResolution * 1000000 * 60.0 / 1000 / 19;
             }
-            // Pads those trailing startIndex entries with the last computed value so the array has
-            // no zero gap at its end; startIndex must be at least 1 and below length.
-            for (int i = 1; i < startIndex + 1; i++)
+            // Pads those trailing interval entries with the last computed value so the array has
+            // no zero gap at its end; interval must be at least 1 and below length.
+            for (int i = 1; i < interval + 1; i++)
             {
-                magnSpeedRev[length - i] = magnSpeedRev[length - startIndex - 1];
+                magnSpeedRev[length - i] = magnSpeedRev[length - interval - 1];
             }
             return magnSpeedRev;
         }
@@ -329,22 +329,22 @@ namespace SensorControl
 
             for (int i = 0; i < length; i++)
             {
-                double miAngle = 0;                                                        // 光编的采集idx距离0度的角度
-                double moAngle = 0;                                                        // 磁编的采集idx距离0度的角度
+                double lightAngle = 0;                                                     // 光编的采集idx距离0度的角度
+                double magnAngle = 0;                                                      // 磁编的采集idx距离0度的角度
 
                 // 光編位置cal
                 if (_lightPosIncrease > 0)
                 {
                     if (lightPosData[i] > lightPos0)
                     {
-                        miAngle = lightPosData[i] - lightPos0;
+                        lightAngle = lightPosData[i] - lightPos0;
                     }
                     else
                     {
                         // A sample not greater than the start is counted as having wrapped; for
                         // the first sample itself this gives a full resolution, which the modulo
                         // below reduces to 0.
-                        miAngle = lightPosData[i] + _lightPosResolution - lightPos0;
+                        lightAngle = lightPosData[i] + _lightPosResolution - lightPos0;
                     }
                 }
                 else
@@ -354,11 +354,11 @@ namespace SensorControl
                         // With falling positions the offset is counted downward from the start,
                         // wrapping through the top of the range when the sample is above the
                         // start.
-                        miAngle = _lightPosResolution - lightPosData[i] + lightPos0;
+                        lightAngle = _lightPosResolution - lightPosData[i] + lightPos0;
                     }
                     else
                     {
-                        miAngle = lightPos0 - lightPosData[i];
+                        lightAngle = lightPos0 - lightPosData[i];
                     }
                 }
 
@@ -367,30 +367,30 @@ namespace SensorControl
                 {
                     if (magnPosData[i] > magnPos0)
                     {
-                        moAngle = magnPosData[i] - magnPos0;
+                        magnAngle = magnPosData[i] - magnPos0;
                     }
                     else
                     {
-                        moAngle = magnPosData[i] + _magnPosResolution - magnPos0;
+                        magnAngle = magnPosData[i] + _magnPosResolution - magnPos0;
                     }
                 }
                 else
                 {
                     if (magnPosData[i] > magnPos0)
                     {
-                        moAngle = _magnPosResolution - magnPosData[i] + magnPos0;
+                        magnAngle = _magnPosResolution - magnPosData[i] + magnPos0;
                     }
                     else
                     {
-                        moAngle = magnPos0 - magnPosData[i];
+                        magnAngle = magnPos0 - magnPosData[i];
                     }
                 }
 
                 // The modulo maps a full-resolution offset back to 0 before converting counts to
                 // degrees over a 360-degree turn.
-                miAngle = miAngle % _lightPosResolution * 360.0 / _lightPosResolution;
-                moAngle = moAngle % _magnPosResolution * 360.0 / _magnPosResolution;
-                diffData[i] = miAngle - moAngle;
+                lightAngle = lightAngle % _lightPosResolution * 360.0 / _lightPosResolution;
+                magnAngle = magnAngle % _magnPosResolution * 360.0 / _magnPosResolution;
+                diffData[i] = lightAngle - magnAngle;
 
                 // Folds the difference into the -180 to 180 range, so a 359 degree gap reads as -1
                 // degree.
@@ -497,8 +497,8 @@ namespace SensorControl
             // per-control pass below then overwrite parts of it.
             Config.CrmMain.ApplyResources(this, "FormMain", Thread.CurrentThread.CurrentCulture);
             Version version = Assembly.GetExecutingAssembly().GetName().Version;
-            string version2 = Regex.Match(version.ToString(), @"^[0-9]+[.][0-9]+").Value;
-            Text += " V" + version2;
+            string majorMinor = Regex.Match(version.ToString(), @"^[0-9]+[.][0-9]+").Value;
+            Text += " V" + majorMinor;
             Text = Text.Replace("78", "71");
             _regMapManager.ChangeLanguageForRegDescription();
             _regMapManager.ChangeLanguageForRegTitle();

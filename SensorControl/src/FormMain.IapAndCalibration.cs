@@ -111,9 +111,9 @@ namespace SensorControl
                                 {
                                     // The program chunk is 56 bytes, or the whole app length when
                                     // it is shorter: a 40-byte image gives _iapDataLength 40.
-                                    if (_iapAppLength >= 56)
+                                    if (_iapAppLength >= IAP_FRAME_DATA_MAX_LENGTH)
                                     {
-                                        _iapDataLength = 56;
+                                        _iapDataLength = IAP_FRAME_DATA_MAX_LENGTH;
                                     }
                                     else
                                     {
@@ -122,12 +122,12 @@ namespace SensorControl
 
                                     // Takes the chunk that starts at _iapAddr * 56 in the image;
                                     // with _iapAddr 2 this is bytes 112 to 167.
-                                    byte[] tempDataArr = _iapBinDataArr.Skip((int)(_iapAddr * 56)).Take((int)_iapDataLength).ToArray();
+                                    byte[] tempDataArr = _iapBinDataArr.Skip(_iapAddr * IAP_FRAME_DATA_MAX_LENGTH).Take(_iapDataLength).ToArray();
                                     SendCommand(IAP.GetProgramFlashCommand(_iapAddr, _iapDataLength, tempDataArr));
                                     // After this one program command, the code only polls until
-                                    // _iapProgramStatus reaches 2, allowing CHART_ANGLE_COUNT
-                                    // polls of 100 ms each.
-                                    flag = CallFuncUntilConditionTrue(() => { }, () => _responStatus && _iapProgramStatus == 2, 100, CHART_ANGLE_COUNT);
+                                    // _iapProgramStatus reaches 2, allowing 500 polls of 100 ms
+                                    // each.
+                                    flag = CallFuncUntilConditionTrue(() => { }, () => _responStatus && _iapProgramStatus == 2, 100, 500);
                                     if (flag)
                                     {
                                         pbIAP.Value++;
@@ -192,10 +192,10 @@ namespace SensorControl
             }
         }
 
-        // DoFunc： 传入无参数无返回值函数
-        // Condition： 传入返回布尔值的无参函数
+        // func： 传入无参数无返回值函数
+        // condition： 传入返回布尔值的无参函数
         // delay： 每次执行函数后延时多少（ms）
-        // overcount: 超过多少次降退出
+        // overCount: 超过多少次降退出
         // 作用：一个封装后的功能函数，其返回值意味着是否执行函数成功
         public bool CallFuncUntilConditionTrue(Action func, Func<bool> condition, int delay, int overCount)
         {
@@ -575,7 +575,7 @@ namespace SensorControl
             _speedFluctuationLineOption.Title = new UITitle();
             _speedFluctuationLineOption.Title.Text = "速度波动";
             _speedFluctuationLineOption.XAxisType = UIAxisType.Value;
-            _speedFluctuationLineOption.XAxis.SetRange(0, 2400);
+            _speedFluctuationLineOption.XAxis.SetRange(0, COLLECT_LENGTH);
             _speedFluctuationLineOption.YAxis.MaxAuto = true;
             _speedFluctuationLineOption.YAxis.MinAuto = true;
 
@@ -592,7 +592,7 @@ namespace SensorControl
             _diffLineOption.Title = new UITitle();
             _diffLineOption.Title.Text = "误差";
             _diffLineOption.XAxisType = UIAxisType.Value;
-            _diffLineOption.XAxis.SetRange(0, 2400);
+            _diffLineOption.XAxis.SetRange(0, COLLECT_LENGTH);
             _diffLineOption.YAxis.MaxAuto = true;
             _diffLineOption.YAxis.MinAuto = true;
 
@@ -671,7 +671,7 @@ namespace SensorControl
                     {
                         flag = CallFuncUntilConditionTrue(() =>
                         {
-                            SendCommand(Board.GetReadRegCommand(114));
+                            SendCommand(Board.GetReadRegCommand(ANLC_STATUS_ADDR));
                         }, () => _responStatus, 80, 10);
                         if (flag)
                             anlcProcess = (byte)((_regValue & 0x30) >> 4);
@@ -685,7 +685,7 @@ namespace SensorControl
                     Board.Delay(1000);
                     flag = CallFuncUntilConditionTrue(() =>
                     {
-                        SendCommand(Board.GetReadRegCommand(114));
+                        SendCommand(Board.GetReadRegCommand(ANLC_STATUS_ADDR));
                     }, () => _responStatus, 80, 10);
                     if (flag)
                     {

@@ -95,7 +95,7 @@ namespace SensorControl
             if (!IsWritingReg)
             {
                 bool isSuccess = false;
-                bool isOK = true;
+                bool isValueError = true;
                 // Walks every register id that has a text box in _regMapManager.tbRegValueDic. The
                 // int key is narrowed to byte before the cast to KTH71_RegIdEnum.
                 foreach (int regId in _regMapManager.tbRegValueDic.Keys)
@@ -112,21 +112,21 @@ namespace SensorControl
                         break;
                     }
                     /* 寄存器值错误判定 */
-                    if (isOK)
+                    if (isValueError)
                     {
-                        // isOK starts true. It is cleared by the first value that is nonzero and
-                        // whose base-2 text does not match the pattern of zeros followed by ones.
-                        // Once it is cleared, later values are not checked.
+                        // isValueError starts true. It is cleared by the first value that is
+                        // nonzero and whose base-2 text does not match the pattern of zeros
+                        // followed by ones. Once it is cleared, later values are not checked.
                         string binRegValue = Convert.ToString(_spRegValue, 2);
                         if (_spRegValue != 0 && !Regex.IsMatch(binRegValue, "^[0]+[1]+$"))
-                            isOK = false;
+                            isValueError = false;
                     }
                 }
                 if (!isSuccess)
                     MessageBox.Show(CrmMain.GetString("ReadAllRegFail"));
                 else
                 {
-                    if (isOK)
+                    if (isValueError)
                         MessageBox.Show(CrmMain.GetString("ReadAllRegValueError"));
                     else
                         MessageBox.Show(CrmMain.GetString("ReadRegComplete"));
@@ -429,8 +429,8 @@ namespace SensorControl
                     // divided by that frequency, rounded up and multiplied by 4. Register 0 gives
                     // 1000 / 3846, rounded up to 1, times 4 = 4; register 65535 gives 1000 /
                     // 120.3, rounded up to 9, times 4 = 36.
-                    int pwmPeriodNS = (int)Math.Ceiling(1000.0 / (pwmFregReg * (-3725.716) / 65536 + 3846)) * 4;//STM32的PWM捕捉装载值
-                    Board.Delay(pwmPeriodNS);//装载值不知道是不是固定的，等四倍装载值保证能读到频率寄存器改变后的值
+                    int fourPwmPeriodsMs = (int)Math.Ceiling(1000.0 / (pwmFregReg * (-3725.716) / 65536 + 3846)) * 4;//STM32的PWM捕捉装载值
+                    Board.Delay(fourPwmPeriodsMs);//装载值不知道是不是固定的，等四倍装载值保证能读到频率寄存器改变后的值
                     double curFreqReg, curFreq;
                     while (true)
                     {
@@ -667,7 +667,7 @@ namespace SensorControl
             _angleLineOption.Title = new UITitle();
             _angleLineOption.Title.Text = "角度读取";
             _angleLineOption.XAxisType = UIAxisType.Value;
-            _angleLineOption.XAxis.SetRange(0, 500);
+            _angleLineOption.XAxis.SetRange(0, CHART_ANGLE_COUNT);
             _angleLineOption.YAxis.MaxAuto = true;
             _angleLineOption.YAxis.MinAuto = true;
 
@@ -757,7 +757,7 @@ namespace SensorControl
             // Hides the whole tab control.
             tcmMain.Visible = false;
         }
-        private void DisplayDebugUI()
+        private void HideDebugUI()
         {
             // Hides the write-enable group and the IAP button.
             gbWriteRegEnable.Visible = false;

@@ -50,8 +50,8 @@ namespace SensorControl {
                 // with bit 0x1000 set marks the reply as failed and leaves _regValue unchanged.
                 var rid = (UInt16)(receivedBuf[4] | (receivedBuf[3] << 8));
                 var val = receivedBuf[5];
-                bool reserved = (rid & 0x1000) != 0;
-                if (reserved) {
+                bool isReadFailed = (rid & 0x1000) != 0;
+                if (isReadFailed) {
                     responStatus = false;
                 }
                 else {
@@ -177,10 +177,8 @@ namespace SensorControl {
             }
             else if (Board.IsReadHMEncPosOK(receivedBuf)) {
                 // Both positions are only cached; nothing on the form changes here.
-                uint LightPos = TypeChange.BytesToUInt32(receivedBuf, 3, 4);
-                uint MagnPos = TypeChange.BytesToUInt32(receivedBuf, 7, 4);
-                _lightPos = LightPos;
-                _magnPos = MagnPos;
+                _lightPos = TypeChange.BytesToUInt32(receivedBuf, 3, 4);
+                _magnPos = TypeChange.BytesToUInt32(receivedBuf, 7, 4);
             }
             else if (Board.IsReadMEncPosBufferOK(receivedBuf)) {
                 // A buffer reply is accepted only when its address equals the one just requested,
@@ -376,7 +374,7 @@ namespace SensorControl {
                     if (mode == Board.CollectModeEnum.COLLECT_MODE_HENC_TRIGGER) {
                         if (Enum.IsDefined(typeof(Board.HEncProtocolEnum), receivedBuf[4])) {
                             Board.HEncProtocolEnum protocol = (Board.HEncProtocolEnum)receivedBuf[4];
-                            ushort triggerCnt = (ushort)TypeChange.TwoBytesToUInt16(receivedBuf, 5);
+                            ushort triggerCnt = TypeChange.TwoBytesToUInt16(receivedBuf, 5);
                             _currentCollectModeParams.HEncProtocol = protocol;
                             _currentCollectModeParams.HEncTriggerCount = triggerCnt;
                         }
@@ -445,7 +443,7 @@ namespace SensorControl {
                 // sets the chunk length to its largest value, 56 bytes.
                 _iapAddr = 0;
                 _iapAppDataIndex = 0;
-                _iapDataLength = 56;
+                _iapDataLength = IAP_FRAME_DATA_MAX_LENGTH;
             }
             else if (IAP.IsSetAppLengthOK(receivedBuf)) {
                 // The total image length is what later acknowledgments compare the offset against
@@ -468,8 +466,8 @@ namespace SensorControl {
                     _iapAppDataIndex += receivedBuf[5];
                     if (_iapAppDataIndex < _iapAppLength && _iapProgramStatus == 0x01) {
                         uint leftDataSize = _iapAppLength - _iapAppDataIndex;
-                        if (leftDataSize >= 56) {
-                            _iapDataLength = 56;
+                        if (leftDataSize >= IAP_FRAME_DATA_MAX_LENGTH) {
+                            _iapDataLength = IAP_FRAME_DATA_MAX_LENGTH;
                         }
                         else {
                             _iapDataLength = (byte)leftDataSize;
@@ -620,13 +618,13 @@ namespace SensorControl {
                 SaveReadAngleStatus();
                 StopReadAngle();
 
-                bool cfsStatus = CallFuncUntilConditionTrue(
+                bool isSuccess = CallFuncUntilConditionTrue(
                     () => SendCommand(Board.GetReadSpecificRegCommand(Board.KTH71_RegIdEnum.RD)),
                     () => _responStatus,
                     80, 10);
 
-                if (cfsStatus) {
-                    cfsStatus = CallFuncUntilConditionTrue(
+                if (isSuccess) {
+                    isSuccess = CallFuncUntilConditionTrue(
                         () => SendCommand(Board.GetReadSpecificRegCommand(Board.KTH71_RegIdEnum.Z)),
                         () => _responStatus,
                         80, 10);
@@ -635,7 +633,7 @@ namespace SensorControl {
                 // The reading is scaled to the 16-bit range of Z. A PWM reading is multiplied by
                 // 4; a direct reading is multiplied by 65536 over _angleResolution, so 1024 at a
                 // resolution of 4096 gives 16384.
-                if (cfsStatus) {
+                if (isSuccess) {
                     ushort angle;
                     if (_isReadPWMAngle) {
                         angle = (ushort)(4 * Angle);
@@ -658,13 +656,13 @@ namespace SensorControl {
                     // The write counts only when a reply arrived and its status byte reported
                     // success. Z is then read back so the cache and the text box show what the
                     // chip holds.
-                    cfsStatus = CallFuncUntilConditionTrue(
+                    isSuccess = CallFuncUntilConditionTrue(
                     () => SendCommand(Board.GetWriteSpecificRegCommand(Board.KTH71_RegIdEnum.Z, zSet)),
                         () => _responStatus && _isWriteOK,
                         80, 10);
 
-                    if (cfsStatus) {
-                        cfsStatus = CallFuncUntilConditionTrue(
+                    if (isSuccess) {
+                        isSuccess = CallFuncUntilConditionTrue(
                             () => SendCommand(Board.GetReadSpecificRegCommand(Board.KTH71_RegIdEnum.Z)),
                             () => _responStatus,
                             80, 10);
@@ -673,7 +671,7 @@ namespace SensorControl {
 
                 RefreshReadAngleStatus();
 
-                if (!cfsStatus) {
+                if (!isSuccess) {
                     MessageBox.Show(CrmMain.GetString("SetZeroFail"));
                 }
 
@@ -809,25 +807,25 @@ namespace SensorControl {
                     _angleQueue.Dequeue();
                 }
                 //刷新折线图
-                var angle = new UILineSeries("Angle", false);
+                var angleSeries = new UILineSeries("Angle", false);
                 for (int i = 0; i < _angleQueue.Count; i++) {
-                    angle.Add(i, _angleQueue.ElementAt(i));
+                    angleSeries.Add(i, _angleQueue.ElementAt(i));
                 }
-                _angleLineOption.Series["Angle"] = angle;
+                _angleLineOption.Series["Angle"] = angleSeries;
                 this.Invoke(new EventHandler((c, e) => {
                     lineChartAngle.SetOption(_angleLineOption);
                 }));
 
                 //刷新环形图
-                var doughnutSerires = new UIDoughnutSeries();
-                doughnutSerires.Name = "Angle";
-                doughnutSerires.AddData("Angle", angleToDegree);
+                var doughnutSeries = new UIDoughnutSeries();
+                doughnutSeries.Name = "Angle";
+                doughnutSeries.AddData("Angle", angleToDegree);
                 // The doughnut shows the angle slice plus a grey remainder, which together make
                 // 360°.
-                doughnutSerires.AddData("Rest", 360.0 - angleToDegree, Color.FromArgb(173, 178, 181));
+                doughnutSeries.AddData("Rest", 360.0 - angleToDegree, Color.FromArgb(173, 178, 181));
                 // The option keeps every series added, so the last one is dropped first.
                 _angleDoughnutOption.Series.Clear();
-                _angleDoughnutOption.AddSeries(doughnutSerires);
+                _angleDoughnutOption.AddSeries(doughnutSeries);
                 this.Invoke(new EventHandler((c, e) => {
                     doughnutChartAngle.SetOption(_angleDoughnutOption);
                 }));

@@ -333,7 +333,7 @@ namespace SensorControl
         /// </summary>
         private void FormMain_Load(object sender, EventArgs e)
         {
-            DisplayDebugUI();
+            HideDebugUI();
             TabPageIndexInit();
             TabPageRegInit();
             TabPageDataInit();
@@ -410,8 +410,8 @@ namespace SensorControl
                 string cultureName = System.Globalization.CultureInfo.CurrentUICulture.Name;
                 // Only these exact Chinese culture names select Chinese. For example, "zh-TW"
                 // gives zh, while "en-US" or a bare "zh" gives en.
-                bool IsChinaSingapore = Regex.IsMatch(cultureName, @"^zh-(CN|TW|HK|SG|MO)$");
-                if (IsChinaSingapore)
+                bool isChinese = Regex.IsMatch(cultureName, @"^zh-(CN|TW|HK|SG|MO)$");
+                if (isChinese)
                 {
                     Config.LanguageMark = "zh";
                     switchLanguageChange.Active = false;
@@ -516,8 +516,7 @@ namespace SensorControl
         /// </summary>
         private void Hid_DataReceived(object sender, Report e)
         {
-            byte[] reportBuff = e.reportBuff;
-            DataReceived(reportBuff);
+            DataReceived(e.reportBuff);
         }
 
         /// <summary>
@@ -543,7 +542,7 @@ namespace SensorControl
         {
             (IntPtr tempPtr, string errorInfo) = _hid.OpenDevice(0x0483, 0x5750);
             _hidPtr = tempPtr;
-            bool state = (_hidPtr != (nint)(-1)) ? true : false;
+            bool state = _hidPtr != (nint)(-1);
             return (state, errorInfo);
         }
 
