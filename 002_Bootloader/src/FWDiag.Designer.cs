@@ -307,7 +307,7 @@ namespace Bootloader
             this.Controls.Add(this.groupBox1);
             this.Name = "FWDiag";
             this.Text = "Firmware Update";
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.FWDiag_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

@@ -35,7 +35,7 @@ namespace Bootloader
             InitializeComponent();
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void FWDiag_Load(object sender, EventArgs e)
         {
             messageClear();
 

@@ -3,8 +3,7 @@ using System;
 namespace Bootloader
 {
     /// <summary>
-    /// Plain holder with public fields; the constructor's sourceDir argument is stored in
-    /// sourceFile.
+    /// Plain holder with public fields.
     /// </summary>
     class Project
     {
@@ -18,12 +17,12 @@ namespace Bootloader
         public Boolean crypted;
         public string keyfile;
 
-        public Project(string name, string sourceDir, string targetDir, 
+        public Project(string name, string sourceFile, string targetDir, 
             string targetName, string targetExt, 
             string versionFile, UInt16 id, Boolean crypt, string keyfile)
         {
             this.name = name;            
-            this.sourceFile = sourceDir;
+            this.sourceFile = sourceFile;
             this.targetDir = targetDir;
             this.targetName = targetName;
             this.targetExt = targetExt;

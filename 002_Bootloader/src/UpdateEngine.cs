@@ -224,11 +224,11 @@ namespace Bootloader
         {
             byte[] id = { (byte)'B', (byte)'L', flags };                
             List<byte> h = new List<byte>(id);
-            byte xorsum = Utils.calcCRCChecksum(h);
+            byte crc = Utils.calcCRCChecksum(h);
 
             h.Insert(0, SOH);
             h.Add(ETX);
-            h.Add(xorsum);
+            h.Add(crc);
             return h.ToArray();
         }
 
@@ -252,8 +252,8 @@ namespace Bootloader
                     // The reply to this command is not checked; the identification request that
                     // follows decides if the switch worked.
                     io.request(enterBootloaderCom, 50);
-                    byte[] indentification = { 0xE6, 0x06 };
-                    if (!responseACK(indentification, bl.initDelay()))
+                    byte[] identification = { 0xE6, 0x06 };
+                    if (!responseACK(identification, bl.initDelay()))
                     {
                         throw new BootloaderException("Cannot enter Bootloader from App");
                     }                    

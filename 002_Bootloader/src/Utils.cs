@@ -50,8 +50,7 @@ namespace Bootloader
 
         public static byte calcCRCChecksum(List<byte> data)
         {
-            byte[] b = data.ToArray();
-            return calcCRCChecksum(b);
+            return calcCRCChecksum(data.ToArray());
         }
     }
 }
